@@ -10,7 +10,7 @@ namespace tsFormSingle
     /// <summary>
     /// 单表头+明细表单的基础：工具栏动作的分派、记录的浏览与保存
     /// </summary>
-    public class clsFormSingleTs : tsForm.clsFormTs
+    public partial class clsFormSingleTs : tsForm.clsFormTs
     {
         public clsSelectText stxGridSelect, stxGridSelect1, stxGridSelect2, stxGridSelect3, stxGridSelect4;
         public DateTimePicker dteGridDateTime;
@@ -68,14 +68,9 @@ namespace tsFormSingle
         public string ShowBrowOpen(tsForm.clsFormTs pfrm) { throw new NotImplementedException(); }
         public string SetDataTable() { throw new NotImplementedException(); }
         public string GetDeWhere() { throw new NotImplementedException(); }
-        public string ScreenCombinSQL(string pstrScreenId, ref string pstrRefSql, string pstr2, string pstr3, string pstrDateFormat) { throw new NotImplementedException(); }
         public string DeleteRecord(string pstrSql) { throw new NotImplementedException(); }
         public string SendInfRoecord(string pstrFrom, string pstrTo, string pstrTitle, string pstrContent, DateTime pdte, DbCommand pcmd) { throw new NotImplementedException(); }
         public string CallCrystalReportFrm(string pstrFrmID) { throw new NotImplementedException(); }
         public string CallListFrom(string pstrId, string pstrWhere) { throw new NotImplementedException(); }
-        public string ShowSelectSinMult(string pstrMasterScreen, string pstrDetailScreen, string pstrWhere, string pstrTitle) { throw new NotImplementedException(); }
-        public string CheckRepeatValue(DataGridView pdgv, DataTable pdtbl, clsSelectText pstx, int pintRow, string pstrValue) { throw new NotImplementedException(); }
-        public string GetComputerIDF(string pstrModuleId, string pstrTable, DateTime pdte) { throw new NotImplementedException(); }
-        public string CallVerCodeFrm(string pstrLogin, string pstrRightId, string pstrTitle, string pstrContent, string pstrKind) { throw new NotImplementedException(); }
     }
 }

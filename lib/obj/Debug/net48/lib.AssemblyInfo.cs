@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("tsFramework")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+422e72602459199dafd445941d0f77d2e48f4948")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+b9beb079296afd288a8178185e3681dcd31b90c0")]
 [assembly: System.Reflection.AssemblyProductAttribute("tsFramework")]
 [assembly: System.Reflection.AssemblyTitleAttribute("tsFramework")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
