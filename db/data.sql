@@ -71,7 +71,7 @@ insert into screen (screen_id, screen_seq, screen_table, screen_column, screen_c
 ('A02001010',3,'dsellplan','dsellplan_fittname','配件编号',120,1,1,0,'M00800500','fitt_no'),
 ('A02001010',4,'dsellplan','dsellplan_num','计划数量',100,1,1,1,'',''),
 ('A02001010',5,'dsellplan','dsellplan_squty','已发货数量',100,1,0,1,'','');
--- screen A02002010: order lines grid
+-- screen A02002010: order lines grid (dsellorder_sellnum left out: its default 0 applies on insert)
 insert into screen (screen_id, screen_seq, screen_table, screen_column, screen_caption, screen_width, screen_visible, screen_edit, screen_kind, screen_lookup, screen_lookupcol) values
 ('A02002010',1,'dsellorder','idno','标识',80,0,0,0,'',''),
 ('A02002010',2,'dsellorder','seq','序号',50,0,0,6,'',''),
@@ -89,8 +89,7 @@ insert into screen (screen_id, screen_seq, screen_table, screen_column, screen_c
 ('A02002010',14,'dsellorder','dsellorder_total','金额',100,1,0,3,'',''),
 ('A02002010',15,'dsellorder','dsellorder_senddate','发货日期',100,1,1,4,'',''),
 ('A02002010',16,'dsellorder','dsellorder_number','计划单号',130,1,0,0,'',''),
-('A02002010',17,'dsellorder','dsellorder_type','类型',60,1,0,0,'',''),
-('A02002010',18,'dsellorder','dsellorder_sellnum','已发货数量',90,1,0,1,'','');
+('A02002010',17,'dsellorder','dsellorder_type','类型',60,1,0,0,'','');
 -- screen A02002010_c: plan lines imported into an order (same layout as A02002010)
 insert into screen (screen_id, screen_seq, screen_table, screen_column, screen_caption, screen_width, screen_visible, screen_edit, screen_kind, screen_lookup, screen_lookupcol) values
 ('A02002010_c',1,'vsellplanorder','idno','标识',80,0,0,0,'',''),
@@ -109,8 +108,7 @@ insert into screen (screen_id, screen_seq, screen_table, screen_column, screen_c
 ('A02002010_c',14,'vsellplanorder','dsellorder_total','金额',100,1,0,3,'',''),
 ('A02002010_c',15,'vsellplanorder','dsellorder_senddate','发货日期',100,1,1,4,'',''),
 ('A02002010_c',16,'vsellplanorder','dsellorder_number','计划单号',130,1,0,0,'',''),
-('A02002010_c',17,'vsellplanorder','dsellorder_type','类型',60,1,0,0,'',''),
-('A02002010_c',18,'vsellplanorder','dsellorder_sellnum','已发货数量',90,1,0,1,'','');
+('A02002010_c',17,'vsellplanorder','dsellorder_type','类型',60,1,0,0,'','');
 -- screen A02001030_S: plan headers to pick from (import into an order)
 insert into screen (screen_id, screen_seq, screen_table, screen_column, screen_caption, screen_width, screen_visible, screen_edit, screen_kind, screen_lookup, screen_lookupcol) values
 ('A02001030_S',1,'tsellplan','tsellplan_idno','标识',80,0,0,0,'',''),

@@ -144,7 +144,7 @@ select d.idno as idno, d.seq as seq, f.fitt_name as dsellorder_fittname1, d.dsel
   f.fitt_sprice as dsellorder_original, 100 as dsellorder_rebate, f.fitt_sprice as dsellorder_sellpric,
   d.dsellplan_num - d.dsellplan_squty as dsellorder_num, 0 as dsellorder_taxrate, 0 as dsellorder_taxtot,
   f.fitt_sprice * (d.dsellplan_num - d.dsellplan_squty) as dsellorder_total, t.tsellplan_no as dsellorder_number,
-  '' as dsellorder_type, null as dsellorder_senddate, 0 as dsellorder_sellnum
+  '' as dsellorder_type, null as dsellorder_senddate
 from dsellplan d inner join tsellplan t on t.tsellplan_idno = d.idno left join fitt f on f.fitt_no = d.dsellplan_fittname;
 -- lines of approved orders: lookup A02002010_L (a delivery line quotes an order line)
 create view vsellorderline as
