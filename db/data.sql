@@ -34,9 +34,9 @@ insert into fitt (fitt_no, fitt_name, fitt_code, fitt_number, fitt_ps, fitt_spri
 ('P003','液压油滤芯','LX-100','C-01-02','件',65),('P004','三角皮带','B-1600','D-03-01','条',32);
 insert into warehouses (warehouse_no, warehouse_name) values
 ('W01','成品仓库'),('W02','配件仓库');
-insert into partstock (partstock_fittno, partstock_storage, partstock_stosys, partstock_storeal, partstock_occu, partstock_number) values
-('P001','W01',500,500,0,500),('P001','W02',120,120,0,120),('P002','W01',30,30,0,30),('P002','W02',8,8,0,8),
-('P003','W01',200,200,0,200),('P003','W02',60,60,0,60),('P004','W01',400,400,0,400),('P004','W02',0,0,0,0);
+insert into partstock (partstock_fittno, partstock_storage, partstock_stosys, partstock_storeal, partstock_occu) values
+('P001','W01',500,500,0),('P001','W02',120,120,0),('P002','W01',30,30,0),('P002','W02',8,8,0),
+('P003','W01',200,200,0),('P003','W02',60,60,0),('P004','W01',400,400,0),('P004','W02',0,0,0);
 
 -- users and rights (E002 approves incomplete delivery notes: right A02003021)
 insert into users (user_login, user_name, user_organ) values

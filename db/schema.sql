@@ -41,7 +41,7 @@ create table fitt (
 create table warehouses (warehouse_no nvarchar(20) not null primary key, warehouse_name nvarchar(50));
 create table partstock (
   partstock_fittno nvarchar(40) not null, partstock_storage nvarchar(20) not null, partstock_stosys decimal(18,4) default 0,
-  partstock_storeal decimal(18,4) default 0, partstock_occu decimal(18,4) default 0, partstock_number decimal(18,4) default 0,
+  partstock_storeal decimal(18,4) default 0, partstock_occu decimal(18,4) default 0,
   primary key (partstock_fittno, partstock_storage));
 
 -- sales plans
