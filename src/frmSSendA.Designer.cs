@@ -508,13 +508,12 @@ namespace tsSellUI
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.BackColor = SystemColors.Window;
             this.label2.ForeColor = Color.Blue;
-            this.label2.Location = new Point(10, 92);
+            this.label2.Location = new Point(10, 343);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(245, 14);
+            this.label2.Size = new Size(91, 14);
             this.label2.TabIndex = 95;
-            this.label2.Text = "库存：当前明细行配件在其仓库的数量";
+            this.label2.Text = "当前行库存：";
             // 
             // lbltsellsend_ctno
             // 
@@ -784,6 +783,8 @@ namespace tsSellUI
             // dtetsellsend_date
             // 
             this.dtetsellsend_date.Enabled = false;
+            this.dtetsellsend_date.CustomFormat = "yyyy-MM-dd";
+            this.dtetsellsend_date.Format = DateTimePickerFormat.Custom;
             this.dtetsellsend_date.Location = new Point(92, 205);
             this.dtetsellsend_date.Name = "dtetsellsend_date";
             this.dtetsellsend_date.Size = new Size(180, 23);
@@ -880,6 +881,8 @@ namespace tsSellUI
             // 
             // dtetsellsend_deadline
             // 
+            this.dtetsellsend_deadline.CustomFormat = "yyyy-MM-dd";
+            this.dtetsellsend_deadline.Format = DateTimePickerFormat.Custom;
             this.dtetsellsend_deadline.Location = new Point(92, 232);
             this.dtetsellsend_deadline.Name = "dtetsellsend_deadline";
             this.dtetsellsend_deadline.ShowCheckBox = true;
@@ -1133,6 +1136,8 @@ namespace tsSellUI
             // 
             this.dtetsellsend_time.Checked = false;
             this.dtetsellsend_time.Enabled = false;
+            this.dtetsellsend_time.CustomFormat = "yyyy-MM-dd HH:mm";
+            this.dtetsellsend_time.Format = DateTimePickerFormat.Custom;
             this.dtetsellsend_time.Location = new Point(644, 286);
             this.dtetsellsend_time.Name = "dtetsellsend_time";
             this.dtetsellsend_time.ShowCheckBox = true;
@@ -1199,7 +1204,7 @@ namespace tsSellUI
             // lbltpartstock_stosys
             // 
             this.lbltpartstock_stosys.AutoSize = true;
-            this.lbltpartstock_stosys.Location = new Point(10, 343);
+            this.lbltpartstock_stosys.Location = new Point(100, 343);
             this.lbltpartstock_stosys.Name = "lbltpartstock_stosys";
             this.lbltpartstock_stosys.Size = new Size(63, 14);
             this.lbltpartstock_stosys.TabIndex = 55;
@@ -1209,16 +1214,16 @@ namespace tsSellUI
             // 
             this.ntxtpartstock_stosys.isPbln = false;
             this.ntxtpartstock_stosys.IsString = 0;
-            this.ntxtpartstock_stosys.Location = new Point(92, 340);
+            this.ntxtpartstock_stosys.Location = new Point(170, 340);
             this.ntxtpartstock_stosys.Name = "ntxtpartstock_stosys";
             this.ntxtpartstock_stosys.PointInt = 0;
-            this.ntxtpartstock_stosys.Size = new Size(180, 23);
+            this.ntxtpartstock_stosys.Size = new Size(120, 23);
             this.ntxtpartstock_stosys.TabIndex = 56;
             // 
             // lbltpartstock_storeal
             // 
             this.lbltpartstock_storeal.AutoSize = true;
-            this.lbltpartstock_storeal.Location = new Point(286, 343);
+            this.lbltpartstock_storeal.Location = new Point(305, 343);
             this.lbltpartstock_storeal.Name = "lbltpartstock_storeal";
             this.lbltpartstock_storeal.Size = new Size(63, 14);
             this.lbltpartstock_storeal.TabIndex = 57;
@@ -1228,16 +1233,16 @@ namespace tsSellUI
             // 
             this.ntxtpartstock_storeal.isPbln = false;
             this.ntxtpartstock_storeal.IsString = 0;
-            this.ntxtpartstock_storeal.Location = new Point(368, 340);
+            this.ntxtpartstock_storeal.Location = new Point(375, 340);
             this.ntxtpartstock_storeal.Name = "ntxtpartstock_storeal";
             this.ntxtpartstock_storeal.PointInt = 0;
-            this.ntxtpartstock_storeal.Size = new Size(180, 23);
+            this.ntxtpartstock_storeal.Size = new Size(120, 23);
             this.ntxtpartstock_storeal.TabIndex = 58;
             // 
             // lbltpartstock_occu
             // 
             this.lbltpartstock_occu.AutoSize = true;
-            this.lbltpartstock_occu.Location = new Point(562, 343);
+            this.lbltpartstock_occu.Location = new Point(510, 343);
             this.lbltpartstock_occu.Name = "lbltpartstock_occu";
             this.lbltpartstock_occu.Size = new Size(63, 14);
             this.lbltpartstock_occu.TabIndex = 59;
@@ -1247,16 +1252,16 @@ namespace tsSellUI
             // 
             this.ntxtpartstock_occu.isPbln = false;
             this.ntxtpartstock_occu.IsString = 0;
-            this.ntxtpartstock_occu.Location = new Point(644, 340);
+            this.ntxtpartstock_occu.Location = new Point(580, 340);
             this.ntxtpartstock_occu.Name = "ntxtpartstock_occu";
             this.ntxtpartstock_occu.PointInt = 0;
-            this.ntxtpartstock_occu.Size = new Size(180, 23);
+            this.ntxtpartstock_occu.Size = new Size(120, 23);
             this.ntxtpartstock_occu.TabIndex = 60;
             // 
             // lblnum
             // 
             this.lblnum.AutoSize = true;
-            this.lblnum.Location = new Point(838, 343);
+            this.lblnum.Location = new Point(715, 343);
             this.lblnum.Name = "lblnum";
             this.lblnum.Size = new Size(63, 14);
             this.lblnum.TabIndex = 61;
@@ -1266,10 +1271,10 @@ namespace tsSellUI
             // 
             this.ntxnum.isPbln = false;
             this.ntxnum.IsString = 0;
-            this.ntxnum.Location = new Point(920, 340);
+            this.ntxnum.Location = new Point(785, 340);
             this.ntxnum.Name = "ntxnum";
             this.ntxnum.PointInt = 0;
-            this.ntxnum.Size = new Size(180, 23);
+            this.ntxnum.Size = new Size(120, 23);
             this.ntxnum.TabIndex = 62;
             // 
             // label1
