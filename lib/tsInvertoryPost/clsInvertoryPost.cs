@@ -20,7 +20,9 @@ namespace tsInvertoryPost
     {
         /// <summary>
         /// 审核前检查库存：本单每个配件+仓库的数量不得超过可用库存。
-        /// 载入时的明细（pdtblLoaded）已保存在待审核的本单里、已算在占用数量中，所以加回本单原有的数量。
+        /// 本单已保存的明细（待审核时）已算在占用数量中，所以加回本单自己占用的数量：
+        /// 可用 = 账面库存 - 其它待审核发货单的数量。本单由明细的 idno（表头标识，pdtblNow 或 pdtblLoaded）认出；
+        /// 本单占用的数量取资料库里本单的明细（载入后又保存过时 pdtblLoaded 是旧的）。
         /// 返回 "0" 通过；"1" 不足（已提示，提示中写明配件与仓库）；其它为错误。
         /// </summary>
         public static string CheckStockQty(DataTable pdtblNow, DataTable pdtblLoaded, string pstrPartCol, string pstrStoreCol, string pstrQtyCol, DbCommand pcmd)
@@ -33,14 +35,17 @@ namespace tsInvertoryPost
                 List<double> lstQty = new List<double>();
                 SumLines(pdtblNow, pstrPartCol, pstrStoreCol, pstrQtyCol, lstPart, lstStore, lstQty);
 
+                List<string> lstIdno = new List<string>();
+                GetIdnos(pdtblNow, lstIdno);
+                GetIdnos(pdtblLoaded, lstIdno);
+
                 for (int i = 0; i < lstPart.Count; i++)
                 {
                     double dblStock = GetStosys(lstPart[i], lstStore[i], pcmd, ref strErr);
                     if (strErr != "0") return strErr;
-                    double dblOccu = GetPendingQty(lstPart[i], lstStore[i], "", pcmd, ref strErr);
+                    double dblOther = GetPendingQty(lstPart[i], lstStore[i], "", lstIdno, pcmd, ref strErr);
                     if (strErr != "0") return strErr;
-                    double dblHeld = GetLinesQty(pdtblLoaded, lstPart[i], lstStore[i], pstrPartCol, pstrStoreCol, pstrQtyCol);
-                    double dblAvail = dblStock - dblOccu + dblHeld;
+                    double dblAvail = dblStock - dblOther;
 
                     if (lstQty[i] > dblAvail + 0.00001)
                     {
@@ -119,7 +124,7 @@ namespace tsInvertoryPost
                 string strStore = (pstrStore ?? "").Trim();
                 double dblStock = GetStosys(strPart, strStore, null, ref strErr);
                 if (strErr != "0") return strErr;
-                double dblOccu = GetPendingQty(strPart, strStore, "", null, ref strErr);
+                double dblOccu = GetPendingQty(strPart, strStore, "", null, null, ref strErr);
                 if (strErr != "0") return strErr;
                 double dblNumber = GetLinesQty(pdtblLoaded, strPart, strStore, pstrPartCol, pstrStoreCol, pstrQtyCol);
                 double dblReal = dblStock - dblOccu;
@@ -189,7 +194,7 @@ namespace tsInvertoryPost
         {
             string strErr = EnsureRow(pstrPart, pstrStore, pcmd);
             if (strErr != "0") return strErr;
-            double dblOccu = GetPendingQty(pstrPart, pstrStore, pstrExceptNo, pcmd, ref strErr);
+            double dblOccu = GetPendingQty(pstrPart, pstrStore, pstrExceptNo, null, pcmd, ref strErr);
             if (strErr != "0") return strErr;
             dblOccu = dblOccu + pdblAdd;
             return clsOperationalData.ExecuteSql(
@@ -222,17 +227,32 @@ namespace tsInvertoryPost
             return ToDouble(dtbl.Rows[0]["partstock_stosys"]);
         }
 
-        /// <summary>待审核（state 0）发货单在这个配件+仓库上的数量合计；pstrExceptNo 不为空时不算该单</summary>
-        private static double GetPendingQty(string pstrPart, string pstrStore, string pstrExceptNo, DbCommand pcmd, ref string pstrErr)
+        /// <summary>
+        /// 待审核（state 0）发货单在这个配件+仓库上的数量合计；
+        /// 不算单号 pstrExceptNo（不为空时）与表头标识在 plstExceptIdno 里的发货单
+        /// </summary>
+        private static double GetPendingQty(string pstrPart, string pstrStore, string pstrExceptNo, List<string> plstExceptIdno, DbCommand pcmd, ref string pstrErr)
         {
             string strSql = "select sum(d.dsellsend_quty) as qty from dsellsend d inner join tsellsend t on t.tsellsend_idno=d.idno"
                 + " where t.tsellsend_state=0 and d.dsellsend_fittname=@part and d.dsellsend_storage=@store";
+            List<object> lstPar = new List<object>();
+            lstPar.Add("@part");
+            lstPar.Add(pstrPart);
+            lstPar.Add("@store");
+            lstPar.Add(pstrStore);
             if (pstrExceptNo.Length > 0)
             {
                 strSql = strSql + " and t.tsellsend_no<>@no";
+                lstPar.Add("@no");
+                lstPar.Add(pstrExceptNo);
             }
-            DataTable dtbl = clsOperationalData.OpenSqlTable(strSql, pcmd, ref pstrErr,
-                "@part", pstrPart, "@store", pstrStore, "@no", pstrExceptNo);
+            for (int i = 0; plstExceptIdno != null && i < plstExceptIdno.Count; i++)
+            {
+                strSql = strSql + " and t.tsellsend_idno<>@id" + i;
+                lstPar.Add("@id" + i);
+                lstPar.Add(plstExceptIdno[i]);
+            }
+            DataTable dtbl = clsOperationalData.OpenSqlTable(strSql, pcmd, ref pstrErr, lstPar.ToArray());
             if (pstrErr != "0" || dtbl.Rows.Count == 0) return 0;
             return ToDouble(dtbl.Rows[0]["qty"]);
         }
@@ -274,6 +294,21 @@ namespace tsInvertoryPost
                     intAt = plstPart.Count - 1;
                 }
                 plstQty[intAt] = plstQty[intAt] + ToDouble(dr[pstrQtyCol]);
+            }
+        }
+
+        /// <summary>明细的表头标识（列 idno）加进 plstIdno（不重复，略过空的）</summary>
+        private static void GetIdnos(DataTable pdtbl, List<string> plstIdno)
+        {
+            if (pdtbl == null || !pdtbl.Columns.Contains("idno")) return;
+            foreach (DataRow dr in pdtbl.Rows)
+            {
+                if (dr.RowState == DataRowState.Deleted) continue;
+                string strIdno = Convert.ToString(dr["idno"]).Trim();
+                if (strIdno.Length > 0 && !plstIdno.Contains(strIdno))
+                {
+                    plstIdno.Add(strIdno);
+                }
             }
         }
 
