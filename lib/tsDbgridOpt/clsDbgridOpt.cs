@@ -197,7 +197,7 @@ namespace tsDbgridOpt
                             col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         }
                         // 查找列、日期列由浮动控件编辑，单元格本身不直接输入
-                        if (IsLookup(strName) || intKind == 4)
+                        if (IsLookup(strName) || IsDate(strName))
                         {
                             col.ReadOnly = true;
                         }
@@ -212,16 +212,18 @@ namespace tsDbgridOpt
             }
         }
 
+        /// <summary>查找列(有 screen_lookup)，且表单给了 selectText：由 selectText 编辑</summary>
         private bool IsLookup(string pstrName)
         {
             DataRow dr;
-            return mdicScreen.TryGetValue(pstrName, out dr) && dr["screen_lookup"].ToString().Trim() != "";
+            return selectText != null && mdicScreen.TryGetValue(pstrName, out dr) && dr["screen_lookup"].ToString().Trim() != "";
         }
 
+        /// <summary>日期列，且表单给了 GridDateTimePicker：由它编辑</summary>
         private bool IsDate(string pstrName)
         {
             DataRow dr;
-            return mdicScreen.TryGetValue(pstrName, out dr) && ToInt(dr["screen_kind"]) == 4;
+            return GridDateTimePicker != null && mdicScreen.TryGetValue(pstrName, out dr) && ToInt(dr["screen_kind"]) == 4;
         }
 
         private bool IsEdit(string pstrName)

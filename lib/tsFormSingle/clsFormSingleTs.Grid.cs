@@ -169,7 +169,7 @@ namespace tsFormSingle
                 ClientSize = new Size(720, 465);
                 Controls.AddRange(new Control[] { spc, butOk, butCancel });
                 CancelButton = butCancel;
-                StartPosition = FormStartPosition.CenterParent;
+                StartPosition = FormStartPosition.CenterScreen;
                 MinimizeBox = false;
                 ShowInTaskbar = false;
             }

@@ -64,7 +64,7 @@ namespace tsHistoricalPrice
                     frm.ClientSize = new Size(600, 371);
                     frm.Controls.AddRange(new Control[] { lbl, dgv, butClose });
                     frm.CancelButton = butClose;
-                    frm.StartPosition = FormStartPosition.CenterParent;
+                    frm.StartPosition = FormStartPosition.CenterScreen;
                     frm.MinimizeBox = false;
                     frm.ShowInTaskbar = false;
                     frm.ShowDialog(Form.ActiveForm);
