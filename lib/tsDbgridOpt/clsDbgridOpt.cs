@@ -362,19 +362,36 @@ namespace tsDbgridOpt
             }
         }
 
+        /// <summary>表格滚动、改列宽、改大小后，编辑控件重新盖到当前单元格上</summary>
+        private void ReShowEditor(DataGridView pdgv)
+        {
+            try
+            {
+                if (pdgv.CurrentCell == null)
+                {
+                    HideEditor();
+                    return;
+                }
+                ShowEditor(pdgv, pdgv.CurrentCell.ColumnIndex, pdgv.CurrentCell.RowIndex);
+            }
+            catch
+            {
+            }
+        }
+
         private void dgv_Scroll(object sender, ScrollEventArgs e)
         {
-            HideEditor();
+            ReShowEditor((DataGridView)sender);
         }
 
         private void dgv_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
-            HideEditor();
+            ReShowEditor((DataGridView)sender);
         }
 
         private void dgv_Resize(object sender, EventArgs e)
         {
-            HideEditor();
+            ReShowEditor((DataGridView)sender);
         }
 
         /// <summary>
