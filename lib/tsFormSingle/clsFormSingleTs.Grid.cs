@@ -316,12 +316,7 @@ namespace tsFormSingle
                         strKeys += (strKeys == "" ? "" : ",") + "'" + clsPublicFun.ReplaceStr(dr["idno"].ToString() + dr["seq"].ToString()) + "'";
                     }
                 }
-                if (strKeys == "")
-                {
-                    clsPublicFun.MessageBoxShow("请勾选要引用的明细！", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return;
-                }
-                SelectKeys = "(" + strKeys + ")";
+                SelectKeys = strKeys == "" ? "" : "(" + strKeys + ")";
                 DialogResult = DialogResult.OK;
             }
         }
