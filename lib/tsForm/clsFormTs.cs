@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using tsToolOpt;
 using tsSaveData;
+using tsOperationalData;
 
 namespace tsForm
 {
@@ -30,5 +31,48 @@ namespace tsForm
         public int QuantityPoint = 2;
         public int PricePoint = 2;
         public int AmountPoint = 2;
+
+        //登录的用户（SignIn 读入，每个新表单复制一份）
+        private static string mstrUserLogin = "";
+        private static string mstrUserName = "";
+        private static string mstrOrganNo = "";
+
+        public clsFormTs()
+        {
+            this.UserLogin = mstrUserLogin;
+            this.UserName = mstrUserName;
+            this.OrganNo = mstrOrganNo;
+        }
+
+        /// <summary>
+        /// 登录（代替 ERP 的登录画面）：从 users 读出这个用户，记住他的代码、姓名和机构
+        /// </summary>
+        /// <returns>"0" 成功，否则错误信息</returns>
+        public static string SignIn(string pstrLogin)
+        {
+            string strErr = "0";
+            try
+            {
+                DataTable dtbl = clsOperationalData.OpenSqlTable(
+                    "select user_login,user_name,user_organ from users where user_login=@login", null, ref strErr,
+                    "@login", pstrLogin ?? "");
+                if (strErr != "0")
+                {
+                    return strErr;
+                }
+                if (dtbl == null || dtbl.Rows.Count == 0)
+                {
+                    return "用户[" + pstrLogin + "]不存在";
+                }
+                mstrUserLogin = dtbl.Rows[0]["user_login"].ToString().Trim();
+                mstrUserName = dtbl.Rows[0]["user_name"].ToString().Trim();
+                mstrOrganNo = dtbl.Rows[0]["user_organ"].ToString().Trim();
+                return "0";
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
     }
 }
