@@ -34,23 +34,74 @@ namespace tsSellStubs
                 page.Columns = pstrColumns ?? new string[0];
                 page.Rows = plstRows ?? new List<string[]>();
 
-                using (PrintDocument doc = new PrintDocument())
-                using (PrintPreviewDialog dlg = new PrintPreviewDialog())
+                if (HasPrinter())
                 {
-                    doc.DocumentName = page.Title;
-                    doc.BeginPrint += delegate(object sender, PrintEventArgs e) { page.NextRow = 0; page.HeaderDone = false; };
-                    doc.PrintPage += page.PrintPage;
-                    dlg.Document = doc;
-                    dlg.Text = "打印预览 - " + page.Title;
-                    dlg.Width = 900;
-                    dlg.Height = 700;
-                    if (powner != null)
+                    using (PrintDocument doc = new PrintDocument())
+                    using (PrintPreviewDialog dlg = new PrintPreviewDialog())
                     {
-                        dlg.ShowDialog(powner);
+                        doc.DocumentName = page.Title;
+                        doc.BeginPrint += delegate(object sender, PrintEventArgs e) { page.NextRow = 0; page.HeaderDone = false; };
+                        doc.PrintPage += page.PrintPage;
+                        dlg.Document = doc;
+                        dlg.Text = "打印预览 - " + page.Title;
+                        dlg.Width = 900;
+                        dlg.Height = 700;
+                        if (powner != null)
+                        {
+                            dlg.ShowDialog(powner);
+                        }
+                        else
+                        {
+                            dlg.ShowDialog();
+                        }
                     }
-                    else
+                }
+                else
+                {
+                    //没有安装打印机时 PrintPreviewDialog 无法预览：把各页画成图片显示
+                    List<Bitmap> lstPages = page.RenderPages();
+                    using (Form frm = new Form())
                     {
-                        dlg.ShowDialog();
+                        frm.Text = "打印预览 - " + page.Title + "（没有安装打印机）";
+                        frm.Width = 900;
+                        frm.Height = 700;
+                        frm.StartPosition = FormStartPosition.CenterScreen;
+                        frm.KeyPreview = true;
+                        frm.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) frm.Close(); };
+                        Panel pnl = new Panel();
+                        pnl.Dock = DockStyle.Fill;
+                        pnl.AutoScroll = true;
+                        pnl.BackColor = Color.Gray;
+                        int intTop = 10;
+                        foreach (Bitmap bmp in lstPages)
+                        {
+                            PictureBox pic = new PictureBox();
+                            pic.Image = bmp;
+                            pic.Size = bmp.Size;
+                            pic.Location = new Point(10, intTop);
+                            pnl.Controls.Add(pic);
+                            intTop += bmp.Height + 10;
+                        }
+                        ToolStrip tls = new ToolStrip();
+                        tls.Dock = DockStyle.Top;
+                        ToolStripButton btnClose = new ToolStripButton("关闭");
+                        btnClose.Click += delegate(object sender, EventArgs e) { frm.Close(); };
+                        tls.Items.Add(btnClose);
+                        tls.Items.Add(new ToolStripLabel("共 " + lstPages.Count.ToString() + " 页"));
+                        frm.Controls.Add(pnl);
+                        frm.Controls.Add(tls);
+                        if (powner != null)
+                        {
+                            frm.ShowDialog(powner);
+                        }
+                        else
+                        {
+                            frm.ShowDialog();
+                        }
+                    }
+                    foreach (Bitmap bmp in lstPages)
+                    {
+                        bmp.Dispose();
                     }
                 }
                 return "0";
@@ -58,6 +109,18 @@ namespace tsSellStubs
             catch (Exception ex)
             {
                 return ex.Message;
+            }
+        }
+
+        private static bool HasPrinter()
+        {
+            try
+            {
+                return PrinterSettings.InstalledPrinters.Count > 0;
+            }
+            catch
+            {
+                return false;
             }
         }
 
@@ -71,6 +134,30 @@ namespace tsSellStubs
             public List<string[]> Rows;
             public int NextRow;
             public bool HeaderDone;
+
+            /// <summary>没有打印机时：以 A4、每英寸 100 点把各页画成图片</summary>
+            public List<Bitmap> RenderPages()
+            {
+                List<Bitmap> lstPages = new List<Bitmap>();
+                NextRow = 0;
+                HeaderDone = false;
+                Rectangle rectPage = new Rectangle(0, 0, 827, 1169);
+                Rectangle rectMargin = new Rectangle(60, 60, 707, 1049);
+                bool blnMore = true;
+                while (blnMore && lstPages.Count < 200)
+                {
+                    Bitmap bmp = new Bitmap(rectPage.Width, rectPage.Height);
+                    using (Graphics g = Graphics.FromImage(bmp))
+                    {
+                        g.Clear(Color.White);
+                        PrintPageEventArgs e = new PrintPageEventArgs(g, rectMargin, rectPage, null);
+                        PrintPage(this, e);
+                        blnMore = e.HasMorePages;
+                    }
+                    lstPages.Add(bmp);
+                }
+                return lstPages;
+            }
 
             public void PrintPage(object sender, PrintPageEventArgs e)
             {

@@ -62,6 +62,7 @@ namespace tsFormSingle
                 //没有资料库设定时（例如只建立表单），第一次用到时再开
             }
             this.Disposed += new EventHandler(clsFormSingleTs_Disposed);
+            this.Shown += new EventHandler(clsFormSingleTs_Shown);
         }
 
         public virtual string OkClick() { return "0"; }
@@ -1100,6 +1101,23 @@ namespace tsFormSingle
             }
             DbConnection conn = clsOperationalData.GetConnection();
             CmdData = conn.CreateCommand();
+        }
+
+        /// <summary>
+        /// 表单显示时（子类的 Shown 之前）：有记录的表单在空闲状态下表头不可编辑
+        /// </summary>
+        private void clsFormSingleTs_Shown(object sender, EventArgs e)
+        {
+            try
+            {
+                if (SaveDataCls != null && IsRecordForm() && !IsEditing())
+                {
+                    SaveDataCls.SetEditable(false);
+                }
+            }
+            catch
+            {
+            }
         }
 
         private void clsFormSingleTs_Disposed(object sender, EventArgs e)
