@@ -168,21 +168,29 @@ namespace tsFormSingle
             {
                 return "0";
             }
-            string strErr = SaveDataCls.ClearControls();
-            if (strErr == "0") strErr = SaveDataCls.SetDefaultData();
-            if (strErr == "0")
+            string strErr;
+            try
             {
-                if (TextBoxId != null)
+                strErr = SaveDataCls.ClearControls();
+                if (strErr == "0") strErr = SaveDataCls.SetDefaultData();
+                if (strErr == "0")
                 {
-                    TextBoxId.Text = Guid.NewGuid().ToString("N");
+                    if (TextBoxId != null)
+                    {
+                        TextBoxId.Text = Guid.NewGuid().ToString("N");
+                    }
+                    if (TextBoxNo != null)
+                    {
+                        TextBoxNo.Text = GetComputerIDF(this.FrmID, GetTableName(), DateTime.Now);
+                    }
+                    ToolState = clsToolOpt.tsToolButEnum.tsToolAdd;
+                    SaveDataCls.SetEditable(true);
+                    strErr = AddNewClicked();
                 }
-                if (TextBoxNo != null)
-                {
-                    TextBoxNo.Text = GetComputerIDF(this.FrmID, GetTableName(), DateTime.Now);
-                }
-                ToolState = clsToolOpt.tsToolButEnum.tsToolAdd;
-                SaveDataCls.SetEditable(true);
-                strErr = AddNewClicked();
+            }
+            catch (Exception ex)
+            {
+                strErr = ex.Message;
             }
             if (strErr != "0")
             {
