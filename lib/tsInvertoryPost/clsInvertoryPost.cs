@@ -212,8 +212,8 @@ namespace tsInvertoryPost
             if (strErr != "0") return strErr;
             if (dtbl.Rows.Count > 0 && ToDouble(dtbl.Rows[0]["num"]) > 0) return "0";
             return clsOperationalData.ExecuteSql(
-                "insert into partstock (partstock_fittno, partstock_storage, partstock_stosys, partstock_storeal, partstock_occu, partstock_number)"
-                + " values (@part, @store, 0, 0, 0, 0)",
+                "insert into partstock (partstock_fittno, partstock_storage, partstock_stosys, partstock_storeal, partstock_occu)"
+                + " values (@part, @store, 0, 0, 0)",
                 pcmd, "@part", pstrPart, "@store", pstrStore);
         }
 
