@@ -39,6 +39,8 @@ namespace tsDbgridOpt
         private int mintDateRow = -1;
         private int mintDateCol = -1;
         private bool mblnCommit;
+        // 解锁时表格的右键菜单(加行、删行)
+        private ContextMenuStrip mmnuRows;
 
         #region 屏幕定义
         /// <summary>
@@ -244,6 +246,7 @@ namespace tsDbgridOpt
                 pdgv.AllowUserToAddRows = false;
                 pdgv.AllowUserToDeleteRows = false;
                 pdgv.ReadOnly = pblnLock;
+                pdgv.ContextMenuStrip = pblnLock ? null : GetRowsMenu();
                 if (!pblnLock)
                 {
                     foreach (DataGridViewColumn col in pdgv.Columns)
@@ -262,6 +265,61 @@ namespace tsDbgridOpt
             catch (Exception ex)
             {
                 pstrRefErr = ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// 解锁的表格的右键菜单：增加行(加在最后)、插入行(当前行之下)、删除行(当前行)，即 AddRow、DeleteOnRows。
+        /// 没有自己的加行按钮的表单(frmSSendA、frmSPlanA)靠它加行：Mono 下数据绑定表格的新行(AllowUserToAddRows)
+        /// 不能用（进入新行即多出空行，换了数据源后不再出现新行）。
+        /// </summary>
+        private ContextMenuStrip GetRowsMenu()
+        {
+            if (mmnuRows == null)
+            {
+                mmnuRows = new ContextMenuStrip();
+                mmnuRows.Items.Add("增加行", null, delegate (object sender, EventArgs e) { RowsMenuClick(0); });
+                mmnuRows.Items.Add("插入行", null, delegate (object sender, EventArgs e) { RowsMenuClick(1); });
+                mmnuRows.Items.Add("删除行", null, delegate (object sender, EventArgs e) { RowsMenuClick(2); });
+            }
+            return mmnuRows;
+        }
+
+        /// <summary>右键菜单：0 增加行 1 插入行 2 删除行</summary>
+        private void RowsMenuClick(int pintKind)
+        {
+            string strErr = "0";
+            DataGridView dgv = mdgv;
+            if (dgv == null || dgv.ReadOnly)
+            {
+                return;
+            }
+            if (pintKind == 2)
+            {
+                if (dgv.CurrentRow != null)
+                {
+                    DeleteOnRows(ref strErr, dgv.CurrentRow);
+                }
+            }
+            else
+            {
+                AddRow(ref strErr, ref dgv, null, pintKind == 1);
+                // 新行从第一个可见列开始输入
+                if (strErr == "0" && dgv.CurrentRow != null)
+                {
+                    foreach (DataGridViewColumn col in dgv.Columns)
+                    {
+                        if (col.Visible)
+                        {
+                            dgv.CurrentCell = dgv[col.Index, dgv.CurrentRow.Index];
+                            break;
+                        }
+                    }
+                }
+            }
+            if (strErr != "0")
+            {
+                tsPublicFun.clsPublicFun.MessageBoxShow(strErr, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
