@@ -78,7 +78,8 @@ namespace tsFormSingle
         /// 请求授权：把请求内容 pstrContent 连同一个一次性验证码作为内部讯息（message）发给持有权限 pstrRightId 的用户
         /// （userright），验证码记在 verifycode；再以一个小对话框要求输入验证码。
         /// 输入的验证码相符返回 "0"（验证码随即作废），否则返回拒绝的原因。pstrKind "0" = 以内部讯息发送。
-        /// 写入在 CmdData 上（动作中即在动作的交易里）。
+        /// 写入在 CmdData 上。动作中，请求（验证码与讯息）在显示对话框之前提交，持有权限的用户才看得到它；
+        /// 动作之后的各步在同一连接上新开的交易里（审核在写任何资料之前请求授权）。
         /// </summary>
         public string CallVerCodeFrm(string pstrLogin, string pstrRightId, string pstrTitle, string pstrContent, string pstrKind)
         {
@@ -113,6 +114,15 @@ namespace tsFormSingle
                         "@text", (pstrContent ?? "") + "\n验证码：" + strCode, "@time", dteNow);
                     if (strErr != "0") return strErr;
                     strNames = strNames + (strNames.Length > 0 ? "、" : "") + Convert.ToString(dr["user_name"]) + "(" + strTo + ")";
+                }
+
+                //请求送出：提交，对话框等待时持有人读得到讯息
+                if (cmd.Transaction != null)
+                {
+                    DbTransaction trans = cmd.Transaction;
+                    trans.Commit();
+                    trans.Dispose();
+                    cmd.Transaction = cmd.Connection.BeginTransaction();
                 }
 
                 string strTyped = "";
@@ -166,7 +176,6 @@ namespace tsFormSingle
                 butCancel.DialogResult = DialogResult.Cancel;
 
                 frm.Text = pstrTitle;
-                frm.Font = this.Font;
                 frm.ClientSize = new Size(360, 137);
                 frm.FormBorderStyle = FormBorderStyle.FixedDialog;
                 frm.MaximizeBox = false;
