@@ -253,6 +253,7 @@ namespace tsSellUI
                     mDbgridOpt.DelteAllRow(ref strEr, dgbData);
                     if (strEr != "0") return strEr;
                 }
+                mdtblGrid1 = mdtblGrid.Copy();
                 return strEr;
             }
             catch (Exception exp) { return exp.Message; }
