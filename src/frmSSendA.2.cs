@@ -718,7 +718,7 @@ namespace tsSellUI
                 // The whole-note discount is rounded to QuantityPoint decimals, not AmountPoint.
                 mSaveData.AddFields("tsellsend_discount", clsSaveData.tsFieldType.tsNumericType,
                             ntxtsellsend_discount, "=", "", "", "", null, 1,
-                            1, 0, lbltsellsend_discount, "整单折扣", 6, QuantityPoint, 0);
+                            1, 100, lbltsellsend_discount, "整单折扣", 6, QuantityPoint, 0);
                 mSaveData.AddFields("tsellsend_debt", clsSaveData.tsFieldType.tsNumericType,
                             ntxtsellsend_debt, "=", "", "", "", null, 0,
                             0, 0, lbltsellsend_debt, "客户欠款", 7, AmountPoint, 0);

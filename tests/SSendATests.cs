@@ -69,16 +69,16 @@ namespace tsSell.Tests
         }
 
         /// <summary>
-        /// Add (a), customer, address, payment type (0 cash, 1 on account, 2 debt offset), discount (a percentage),
+        /// Add (a), customer, address, payment type (0 cash, 1 on account, 2 debt offset), discount (a percentage; the form's own 100 when not given),
         /// cash collected, the lines; save (f). Returns the note number.
         /// </summary>
-        private static string NewNote(frmSSendA frm, string pstrCustomer, int pintType, string pstrCollect, Action plines, string pstrAdd = "张江路88号", string pstrDiscount = "100")
+        private static string NewNote(frmSSendA frm, string pstrCustomer, int pintType, string pstrCollect, Action plines, string pstrAdd = "张江路88号", string pstrDiscount = null)
         {
             Assert.Equal("0", Click(frm, "a"));
             Pick(frm, "stxtsellsend_ctno", pstrCustomer);
             Ctl<TextBox>(frm, "txttsellsend_add").Text = pstrAdd;
             Ctl<clsMultiColumnComboBoxEx>(frm, "cbotsellsend_type").SelectedIndex = pintType;
-            Ctl<clsNumTextBox>(frm, "ntxtsellsend_discount").Text = pstrDiscount;
+            if (pstrDiscount != null) Ctl<clsNumTextBox>(frm, "ntxtsellsend_discount").Text = pstrDiscount;
             if (pstrCollect != null) Ctl<clsNumTextBox>(frm, "ntxtsellsend_collect").Text = pstrCollect;
             plines();
             Assert.Equal("0", Click(frm, "f"));
