@@ -546,8 +546,8 @@ namespace tsFormSingle
         #region 提供给子类的方法
 
         /// <summary>
-        /// 设定选择输入框的查找：查找定义、显示列、值列、条件(" where ..." 或 "")、排序、多选、可自由输入；
-        /// 第 9 个参数(表名)由查找定义决定，不用
+        /// 设定选择输入框的查找：查找定义、显示列、值列、条件(" where ..." 或 "")、排序、多选、可自由输入、
+        /// 表名（显示列不在查找定义中时从这个表取；没有时为显示列第一个 _ 之前的部分）
         /// </summary>
         public string SetSelectParam(clsSelectText pstx, string pstrLookupId, string pstrDisplay, string pstrValue,
             string pstrWhere, string pstrOrderby, bool pblnMulti, bool pblnInput = false, string pstrTable = "")
@@ -559,6 +559,7 @@ namespace tsFormSingle
             pstx.Orderby = pstrOrderby ?? "";
             pstx.MultiSelect = pblnMulti;
             pstx.InputFree = pblnInput;
+            pstx.LookupTable = (pstrTable ?? "").Trim();
             pstx.FrmID = this.FrmID;
             pstx.UserLogin = this.UserLogin;
             pstx.UserName = this.UserName;

@@ -50,7 +50,12 @@ namespace tsSelectText
         /// <summary>可自由输入(SetSelectParam 的 pblnInput)。输入的文字找不到对应行时一律照原样作为 Value</summary>
         public bool InputFree;
 
+        /// <summary>表头表名（SetSelectParam 的第 9 个参数）：显示列不在查找定义中时从这个表取</summary>
+        internal string LookupTable = "";
+
         private DataTable mdtblScreen;
+        /// <summary>这次的资料从表头表取（查找定义的列不适用）</summary>
+        private bool mblnHeader;
         private string mstrScreenId = "";
         private string mstrLoadedId;
         private bool mblnTyped;
@@ -84,11 +89,21 @@ namespace tsSelectText
                     mstrScreenId = LookupId;
                 }
                 string strCols = "";
+                mblnHeader = (DisplayField ?? "") != "";
                 foreach (DataRow dr in mdtblScreen.Rows)
                 {
                     strCols += (strCols == "" ? "" : ",") + dr["screen_column"].ToString().Trim();
+                    if (string.Equals(dr["screen_column"].ToString().Trim(), DisplayField, StringComparison.OrdinalIgnoreCase)) mblnHeader = false;
                 }
-                string strSql = "select " + strCols + " from " + mdtblScreen.Rows[0]["screen_table"].ToString().Trim()
+                string strTable = mdtblScreen.Rows[0]["screen_table"].ToString().Trim();
+                if (mblnHeader)
+                {
+                    // 查找定义是明细表格(如 A02001010)而显示列不在其中：从表头表取单号列
+                    // （表名为 SetSelectParam 的第 9 个参数，否则为显示列第一个 _ 之前的部分）
+                    strTable = (LookupTable ?? "") != "" ? LookupTable : DisplayField.Split('_')[0];
+                    strCols = GetValueField() == DisplayField ? DisplayField : GetValueField() + "," + DisplayField;
+                }
+                string strSql = "select " + strCols + " from " + strTable
                     + " " + (Where ?? "") + " " + (Orderby ?? "");
                 DataTable dtbl = null;
                 clsOperationalData.OpenSqlTable(strSql, ref dtbl, ref strErr);
@@ -209,7 +224,7 @@ namespace tsSelectText
                 {
                     frm.Text = "选择";
                 }
-                frm.SetData(DtblData, mdtblScreen, GetDisplayField(), GetValueField(), MultiSelect, mblnTyped ? Text.Trim() : "");
+                frm.SetData(DtblData, mblnHeader ? null : mdtblScreen, GetDisplayField(), GetValueField(), MultiSelect, mblnTyped ? Text.Trim() : "");
                 // 窗口放在输入框下方（超出屏幕时往上、往左移）
                 Rectangle rctScreen = Screen.FromControl(this).WorkingArea;
                 Point pnt = PointToScreen(new Point(0, Height));
@@ -217,6 +232,8 @@ namespace tsSelectText
                     pnt.Y + frm.Height > rctScreen.Bottom ? Math.Max(rctScreen.Top, PointToScreen(Point.Empty).Y - frm.Height) : pnt.Y);
                 if (frm.ShowDialog(FindForm()) != DialogResult.OK || frm.SelectRows.Length == 0)
                 {
+                    // 取消后焦点也回到输入框，否则表单收不到按键（Esc 离开等）
+                    Focus();
                     return;
                 }
                 intRows = frm.SelectRows;
