@@ -413,7 +413,7 @@ namespace tsSelectText
                 {
                     foreach (DataColumn dc in pdtbl.Columns)
                     {
-                        AddColumn(dc.ColumnName, dc.Caption, null, null);
+                        AddColumn(dc.ColumnName, dc.Caption, 150, null);
                     }
                 }
                 int intWidth = 60;
