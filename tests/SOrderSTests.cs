@@ -420,5 +420,264 @@ namespace tsSell.Tests
                 Assert.Empty(FormDriver.Messages);
             }
         }
+
+        // Jobs 15-17 (insert below, append, delete the selected line): the inserted and appended rows take picked
+        // parts; the deleted line is gone from dsellorder after the save, the lines renumbered in grid order.
+        [Fact]
+        public void RowButtonsInsertAppendAndDeleteLines()
+        {
+            string strNo = NewOrder(0, "E001", "P001", 18.5, "P002", 420, "P003", 65);
+            using (frmSOrderS frm = OpenOrder("tsellorder_no='" + strNo + "'"))
+            {
+                DataGridView dgv = Grid(frm);
+                Press(frm, "b");
+                dgv.CurrentCell = dgv["dsellorder_fittname", 0];
+                PressRowButton(frm, "butNext");
+                Assert.Equal(1, dgv.CurrentRow.Index);
+                PickParts(frm, 1, "P004");
+                dgv.ClearSelection();
+                dgv.Rows[3].Selected = true;
+                PressRowButton(frm, "butDelete");
+                PressRowButton(frm, "butLast");
+                Assert.Equal(3, dgv.CurrentRow.Index);
+                PickParts(frm, 3, "P003");
+                Press(frm, "f");
+                Assert.Empty(FormDriver.Messages);
+                Assert.Equal("P001:1:18.5 P004:1:32 P002:1:420 P003:1:65", Lines(strNo));
+                Assert.Equal("1 2 3 4", string.Join(" ", FormDriver.Query("select seq from dsellorder where idno=@id order by seq", "@id", strNo).Rows.Cast<DataRow>().Select(r => r[0])));
+            }
+        }
+
+        // Job 18 (import plan lines): plans filtered in frmOrderToPlanBrow (approved only), two lines of approved plan
+        // SP202612010003 ticked in the plan picker; they join the grid (plan number kept, quantity still open) and are
+        // saved with the order. The plan is only read.
+        [Fact]
+        public void ImportPlanLinesIntoOrder()
+        {
+            string strPlan = "SP202612010003";
+            string strPlanBefore = Lines2("select seq,dsellplan_num,dsellplan_squty from dsellplan where idno=@id order by seq", strPlan);
+            using (frmSOrderS frm = OpenOrder("1<>1"))
+            {
+                Press(frm, "a");
+                Pick(FormDriver.Ctl<clsSelectText>(frm, "stxtsellorder_customer"), "customer_no", "C001");
+                FormDriver.Ctl<ComboBox>(frm, "cbotsellorder_clearing").SelectedIndex = 0;
+                PressRowButton(frm, "butLast");
+                PickParts(frm, 0, "P003");
+                string strMasters = null;
+                FormDriver.OnDialog<frmOrderToPlanBrow>(d =>
+                {
+                    FormDriver.OnDialog<Form>(f =>
+                    {
+                        DataGridView[] dgvs = f.Controls.OfType<SplitContainer>().SelectMany(c => new[] { c.Panel1, c.Panel2 })
+                            .Select(p => p.Controls.OfType<DataGridView>().First()).ToArray();
+                        strMasters = string.Join(" ", dgvs[0].Rows.Cast<DataGridViewRow>().Select(r => r.Cells["tsellplan_no"].Value));
+                        dgvs[0].CurrentCell = dgvs[0]["tsellplan_no", dgvs[0].Rows.Cast<DataGridViewRow>().First(r => r.Cells["tsellplan_no"].Value.ToString() == strPlan).Index];
+                        foreach (DataGridViewRow r in dgvs[1].Rows)
+                        {
+                            if (r.Cells["seq"].Value.ToString() != "2") r.Cells["ts_select"].Value = true;
+                        }
+                        f.Controls.OfType<Button>().First(b => b.Text == "确定").PerformClick();
+                    });
+                    DialogClick(d, "g");
+                });
+                PressRowButton(frm, "btnsellplan");
+                Assert.Equal(strPlan, strMasters);
+                Assert.Equal("P003 P001 P003", GridParts(frm));
+                Assert.Equal(strPlan, Grid(frm)["dsellorder_number", 1].Value);
+                string strId = Text(frm, "txttsellorder_idno");
+                Press(frm, "f");
+                Assert.Empty(FormDriver.Messages);
+                Assert.Equal("P003:1:65 P001:100:1850 P003:50:3250", Lines(strId));
+                Assert.Equal(":" + strPlan + ":" + strPlan, string.Join(":", FormDriver.Query("select dsellorder_number from dsellorder where idno=@id order by seq",
+                    "@id", strId).Rows.Cast<DataRow>().Select(r => r[0])));
+            }
+            Assert.Equal(strPlanBefore, Lines2("select seq,dsellplan_num,dsellplan_squty from dsellplan where idno=@id order by seq", strPlan));
+        }
+
+        private static string Lines2(string pstrSql, string pstrId)
+        {
+            return string.Join(" ", FormDriver.Query(pstrSql, "@id", pstrId).Rows.Cast<DataRow>().Select(r => string.Join(":", r.ItemArray)));
+        }
+
+        // Job 19 (price history): the customer's earlier orders of the current line's part, newest first, void
+        // orders left out.
+        [Fact]
+        public void PriceHistoryListsEarlierOrdersNewestFirst()
+        {
+            string strOld = NewOrder(0, "E001", "P004", 30), strVoid = NewOrder(3, "E001", "P004", 99), strNew = NewOrder(0, "E001", "P004", 28);
+            FormDriver.Exec("update tsellorder set tsellorder_date=@d where tsellorder_idno=@id", "@d", new DateTime(2001, 1, 5), "@id", strOld);
+            FormDriver.Exec("update tsellorder set tsellorder_date=@d where tsellorder_idno=@id", "@d", new DateTime(2001, 2, 5), "@id", strVoid);
+            FormDriver.Exec("update tsellorder set tsellorder_date=@d where tsellorder_idno=@id", "@d", new DateTime(2001, 3, 5), "@id", strNew);
+            using (frmSOrderS frm = OpenOrder("tsellorder_no='" + strNew + "'"))
+            {
+                string strLabel = null, strRows = null;
+                FormDriver.OnDialog<Form>(f =>
+                {
+                    strLabel = f.Controls.OfType<Label>().First().Text;
+                    strRows = string.Join(" ", f.Controls.OfType<DataGridView>().First().Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells["tsellorder_no"].Value + ":" + Convert.ToDecimal(r.Cells["dsellorder_sellpric"].Value).ToString("0.##"))
+                        .Where(x => x.StartsWith(strOld) || x.StartsWith(strVoid) || x.StartsWith(strNew)));
+                    f.Close();
+                });
+                PressRowButton(frm, "butShowPrice");
+                Assert.Equal("客户：杭州远航设备公司  配件：P004 三角皮带", strLabel);
+                Assert.Equal(strNew + ":28 " + strOld + ":30", strRows);
+                Assert.Empty(FormDriver.Messages);
+            }
+        }
+
+        // Job 20 (related functions): 销售订单审核 (A02002020, another module) lists this order (plain list stand-in);
+        // leaving it ("1") changes nothing. A void order has the combo off.
+        [Fact]
+        public void FunctionComboListsThisOrder()
+        {
+            using (frmSOrderS frm = OpenOrder("tsellorder_no='SO202612020001'"))
+            {
+                ComboBox cbo = FormDriver.Ctl<ComboBox>(frm, "cboOther");
+                Assert.True(cbo.Enabled);
+                string strRows = null;
+                FormDriver.OnDialog<tsSellStubs.ListForm>(f =>
+                {
+                    strRows = string.Join(" ", f.Controls.OfType<DataGridView>().First().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["tsellorder_no"].Value));
+                    f.Close();
+                });
+                cbo.SelectedIndex = 1;
+                FormDriver.Pump();
+                Assert.Equal("SO202612020001", strRows);
+                Assert.Empty(FormDriver.Messages);
+                Assert.Equal("SO202612020001", Text(frm, "txttsellorder_no"));
+            }
+            using (frmSOrderS frm = OpenOrder("tsellorder_no='" + NewOrder(3, "E001", "P001", 18.5) + "'"))
+            {
+                Assert.False(FormDriver.Ctl<ComboBox>(frm, "cboOther").Enabled);
+            }
+        }
+
+        // Job 22 (salesperson): picking a salesperson fills in the department (name shown, code saved).
+        [Fact]
+        public void SalespersonFillsDepartment()
+        {
+            using (frmSOrderS frm = OpenOrder("1<>1"))
+            {
+                Press(frm, "a");
+                Pick(FormDriver.Ctl<clsSelectText>(frm, "stxtsellorder_employe"), "employe_no", "E003");
+                clsSelectText stxDepart = FormDriver.Ctl<clsSelectText>(frm, "stxtsellorder_depart");
+                Assert.Equal("市场部 D02", stxDepart.Text + " " + stxDepart.Value);
+            }
+        }
+
+        // Job 23 (transport, summary pickers): transport keeps its code, the summary the picked text itself.
+        [Fact]
+        public void SummaryKeepsPickedText()
+        {
+            using (frmSOrderS frm = OpenOrder("1<>1"))
+            {
+                Press(frm, "a");
+                clsSelectText stxSummary = FormDriver.Ctl<clsSelectText>(frm, "stxtsellorder_summary");
+                Pick(stxSummary, "digest_no", "Z02");
+                Assert.Equal("促销 促销", stxSummary.Text + " " + stxSummary.Value);
+                clsSelectText stxTransport = FormDriver.Ctl<clsSelectText>(frm, "stxtsellorder_transport");
+                Pick(stxTransport, "transport_no", "T03");
+                Assert.Equal("快递 T03", stxTransport.Text + " " + stxTransport.Value);
+            }
+        }
+
+        // Job 26 (resize): the title and the state labels are centred, the grid takes the form's width.
+        [Fact]
+        public void ResizeCentresTitleAndStretchesGrid()
+        {
+            using (frmSOrderS frm = OpenOrder("1<>1"))
+            {
+                frm.Width = 1000;
+                FormDriver.Pump();
+                Label lbl = FormDriver.Ctl<Label>(frm, "lblTitle");
+                Assert.Equal((1000 - lbl.Width) / 2, lbl.Left);
+                Assert.Equal(990, Grid(frm).Width);
+            }
+        }
+
+        // Job 25 and the line calculations: rebate → price, quantity/tax rate → tax amount, tax amount → tax rate,
+        // price → rebate, each then the total = round(price × quantity) + tax amount, rounded to AmountPoint (2);
+        // a zero list price gives rebate 0 instead of a division by zero. The saved line holds the figures.
+        [Fact]
+        public void LineCalculations()
+        {
+            string strNo = NewOrder(0, "E001", "P002", 80, "P004", 0);
+            using (frmSOrderS frm = OpenOrder("tsellorder_no='" + strNo + "'"))
+            {
+                string[] strCols = { "rebate", "sellpric", "num", "taxrate", "taxtot", "total" };
+                Func<int, string> line = r => string.Join(" ", strCols.Select(c => Cell(frm, "dsellorder_" + c, r).ToString("0.##")));
+                Press(frm, "b");
+                Type(frm, "dsellorder_rebate", 0, "90");
+                Assert.Equal("90 72 1 0 0 72", line(0));
+                Type(frm, "dsellorder_num", 0, "2");
+                Assert.Equal("90 72 2 0 0 144", line(0));
+                Type(frm, "dsellorder_taxrate", 0, "13");
+                Assert.Equal("90 72 2 13 18.72 162.72", line(0));
+                Type(frm, "dsellorder_taxtot", 0, "20");
+                Assert.Equal("90 72 2 13.89 20 164", line(0));
+                Type(frm, "dsellorder_sellpric", 0, "60");
+                Assert.Equal("75 60 2 13.89 16.67 136.67", line(0));
+                Type(frm, "dsellorder_sellpric", 1, "10");
+                Assert.Equal("0 10 1 0 0 10", line(1));
+                Assert.Empty(FormDriver.Messages);
+                Press(frm, "f");
+                Assert.Equal("75:60:2:13.89:16.67:136.67 0:10:1:0:0:10", string.Join(" ", FormDriver.Query("select dsellorder_rebate,dsellorder_sellpric,"
+                    + "dsellorder_num,dsellorder_taxrate,dsellorder_taxtot,dsellorder_total from dsellorder where idno=@id order by seq", "@id", strNo)
+                    .Rows.Cast<DataRow>().Select(r => string.Join(":", r.ItemArray.Select(o => Convert.ToDecimal(o).ToString("0.##"))))));
+            }
+        }
+
+        // Line edit refusals: a negative rebate, price, tax rate or tax amount and a quantity of 0 or less are each
+        // refused with their message and a red cell, the other figures untouched; a good value clears the red.
+        [Fact]
+        public void LineEditRefusesNegativeValues()
+        {
+            using (frmSOrderS frm = OpenOrder("tsellorder_no='" + NewOrder(0, "E001", "P002", 80) + "'"))
+            {
+                Press(frm, "b");
+                foreach (string[] c in new[] { new[] { "rebate", "-5", "折扣%值不能小于0，请确认！" }, new[] { "num", "0", "数量值必须>0，请确认！" },
+                    new[] { "num", "-1", "数量值必须>0，请确认！" }, new[] { "taxrate", "-1", "税率%值不能小于0，请确认！" },
+                    new[] { "sellpric", "-5", "销售单价值不能小于0，请确认！" }, new[] { "taxtot", "-3", "税额值不能小于0，请确认！" } })
+                {
+                    FormDriver.Init();
+                    Type(frm, "dsellorder_" + c[0], 0, c[1]);
+                    Assert.Equal(new[] { c[2] }, FormDriver.Messages);
+                    Assert.Equal(System.Drawing.Color.Red, Grid(frm)["dsellorder_" + c[0], 0].Style.ForeColor);
+                    Assert.Equal(80m, Cell(frm, "dsellorder_total", 0));
+                    Type(frm, "dsellorder_" + c[0], 0, c[0] == "rebate" ? "100" : c[0] == "sellpric" ? "80" : c[0] == "num" ? "1" : "0");
+                    Assert.Equal(System.Drawing.Color.Black, Grid(frm)["dsellorder_" + c[0], 0].Style.ForeColor);
+                }
+            }
+        }
+
+        // Save refusals: no lines, a negative advance payment, no customer - each refused with its message, nothing
+        // written, the form still adding; once put right the order is saved.
+        [Fact]
+        public void SaveRefusals()
+        {
+            using (frmSOrderS frm = OpenOrder("1<>1"))
+            {
+                Press(frm, "a");
+                string strId = Text(frm, "txttsellorder_idno");
+                FormDriver.Ctl<ComboBox>(frm, "cbotsellorder_clearing").SelectedIndex = 1;
+                Press(frm, "f");
+                PressRowButton(frm, "butLast");
+                PickParts(frm, 0, "P001");
+                FormDriver.Ctl<Control>(frm, "ntxtsellorder_approve").Text = "-1";
+                Press(frm, "f");
+                FormDriver.Ctl<Control>(frm, "ntxtsellorder_approve").Text = "100";
+                Press(frm, "f");
+                Assert.Equal(new[] { "销售订单配件资料不能为空!", "预收金额不能小于0，请确认！", "客户不能为空" }, FormDriver.Messages);
+                Assert.Equal("0", FormDriver.Scalar("select count(*) from tsellorder where tsellorder_idno=@id", "@id", strId));
+                Assert.Equal("", Lines(strId));
+                Assert.Equal(tsToolOpt.clsToolOpt.tsToolButEnum.tsToolAdd, frm.ToolState);
+                Pick(FormDriver.Ctl<clsSelectText>(frm, "stxtsellorder_customer"), "customer_no", "C003");
+                Press(frm, "f");
+                Assert.Equal(3, FormDriver.Messages.Count);
+                Assert.Equal("100", Convert.ToDecimal(FormDriver.Scalar("select tsellorder_approve from tsellorder where tsellorder_idno=@id", "@id", strId)).ToString("0.##"));
+                Assert.Equal("P001:1:18.5", Lines(strId));
+            }
+        }
     }
 }
