@@ -456,6 +456,8 @@ namespace tsSell.Tests
         {
             string strPlan = "SP202612010003";
             string strPlanBefore = Lines2("select seq,dsellplan_num,dsellplan_squty from dsellplan where idno=@id order by seq", strPlan);
+            // the import offers what is still to ship of the plan's P001 line (deliveries may have shipped part of it)
+            decimal decRest = Convert.ToDecimal(FormDriver.Scalar("select dsellplan_num-dsellplan_squty from dsellplan where idno=@id and seq=1", "@id", strPlan));
             using (frmSOrderS frm = OpenOrder("1<>1"))
             {
                 Press(frm, "a");
@@ -487,7 +489,7 @@ namespace tsSell.Tests
                 string strId = Text(frm, "txttsellorder_idno");
                 Press(frm, "f");
                 Assert.Empty(FormDriver.Messages);
-                Assert.Equal("P003:1:65 P001:100:1850 P003:50:3250", Lines(strId));
+                Assert.Equal("P003:1:65 P001:" + decRest.ToString("0.##") + ":" + (decRest * 18.5m).ToString("0.##") + " P003:50:3250", Lines(strId));
                 Assert.Equal(":" + strPlan + ":" + strPlan, string.Join(":", FormDriver.Query("select dsellorder_number from dsellorder where idno=@id order by seq",
                     "@id", strId).Rows.Cast<DataRow>().Select(r => r[0])));
             }
