@@ -66,6 +66,8 @@ namespace tsSaveData
 
         /// <summary>登记的字段，按登记的次序</summary>
         private List<clsField> mlstFields = new List<clsField>();
+        /// <summary>LockControlValue 锁住的单号框</summary>
+        private TextBox mtxtLocked;
 
         /// <summary>AddFieldValue 加入、尚未产生 INSERT 的值</summary>
         private List<object[]> mlstValues = new List<object[]>();
@@ -242,6 +244,7 @@ namespace tsSaveData
                     blnAuto = ToBool(dtbl.Rows[0][0]);
                 }
                 ptxt.ReadOnly = blnAuto && pblnLock;
+                mtxtLocked = ptxt.ReadOnly ? ptxt : null;
                 return "0";
             }
             catch (Exception ex)
@@ -504,13 +507,20 @@ namespace tsSaveData
         }
 
         /// <summary>
-        /// 编辑时启用可编辑(参数10 = 1)的控件，其它时候全部不可用
+        /// 编辑时启用可编辑(参数10 = 1)的控件，其它时候全部不可用；
+        /// 可编辑的文字框不编辑时只是只读，仍可点击（例如点击备注框打开编辑窗口），锁住的单号框一直只读
         /// </summary>
         public void SetEditable(bool pblnEdit)
         {
             foreach (clsField fld in mlstFields)
             {
                 if (fld.Ctl == null) continue;
+                if (fld.Ctl is TextBox && fld.Edit == 1)
+                {
+                    fld.Ctl.Enabled = true;
+                    ((TextBox)fld.Ctl).ReadOnly = !pblnEdit || fld.Ctl == mtxtLocked;
+                    continue;
+                }
                 fld.Ctl.Enabled = pblnEdit && fld.Edit == 1;
             }
         }
