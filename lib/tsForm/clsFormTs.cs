@@ -45,6 +45,22 @@ namespace tsForm
         }
 
         /// <summary>
+        /// 载入后（字体自动缩放已做）：比屏幕工作区大的表单缩到工作区内，置中的表单重新置中，左上角不出屏幕
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (this.IsDisposed || this.WindowState != FormWindowState.Normal) return;
+            System.Drawing.Rectangle rct = Screen.FromControl(this).WorkingArea;
+            if (this.Width > rct.Width) this.Width = rct.Width;
+            if (this.Height > rct.Height) this.Height = rct.Height;
+            if (this.StartPosition == FormStartPosition.CenterScreen)
+            {
+                this.Location = new System.Drawing.Point(rct.Left + (rct.Width - this.Width) / 2, rct.Top + (rct.Height - this.Height) / 2);
+            }
+        }
+
+        /// <summary>
         /// 登录（代替 ERP 的登录画面）：从 users 读出这个用户，记住他的代码、姓名和机构
         /// </summary>
         /// <returns>"0" 成功，否则错误信息</returns>
