@@ -467,6 +467,20 @@ namespace tsFormSingle
         }
 
         /// <summary>
+        /// Alt+方向键是首笔/上笔/下笔/尾笔的快捷键：不当作移动焦点的键（Mono 会在这里吃掉它），
+        /// 让它像在 .NET 中一样到达 KeyDown（FormKey）
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            if ((keyData & Keys.Alt) == Keys.Alt && (key == Keys.Left || key == Keys.Right || key == Keys.Up || key == Keys.Down))
+            {
+                return false;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        /// <summary>
         /// 按工具栏状态与记录启用按钮（按 Tag）；对话框（没有记录的表单）保持设计时的状态。
         /// 状态标签显示状态下拉框的文字。
         /// </summary>
