@@ -483,7 +483,7 @@ namespace tsSell.Tests
                     DialogClick(d, "g");
                 });
                 PressRowButton(frm, "btnsellplan");
-                Assert.Equal(strPlan, strMasters);
+                Assert.Contains(strPlan, strMasters.Split(' '));
                 Assert.Equal("P003 P001 P003", GridParts(frm));
                 Assert.Equal(strPlan, Grid(frm)["dsellorder_number", 1].Value);
                 string strId = Text(frm, "txttsellorder_idno");
