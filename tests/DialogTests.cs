@@ -16,8 +16,7 @@ namespace tsSell.Tests
     /// " Where " + condition). Each test fills two or three fields of a real dialog, confirms it and checks
     /// that the condition the target got returns exactly the test's own matching rows (dated in a year no
     /// seeded document uses). Own rows are committed (the dialog and the target read on their own
-    /// connections) and deleted afterwards. Inside OnDialog the dialog's own dispatcher is called without
-    /// FormDriver.Click: its Pump (DoEvents) inside the closing modal loop keeps ShowDialog from returning on Mono.
+    /// connections) and deleted afterwards.
     /// </summary>
     public class DialogTests
     {
@@ -87,7 +86,7 @@ namespace tsSell.Tests
                     clsMultiColumnComboBoxEx cboYear = FormDriver.Ctl<clsMultiColumnComboBoxEx>(dlg, "cbotsellplan_year");
                     cboYear.SelectedIndex = cboYear.FindStringExact("2030");
                     SetRange(dlg, "dtetsellplan_date", new DateTime(2019, 3, 10), new DateTime(2019, 3, 11));
-                    dlg.tlsTsItemClicked(FormDriver.Ctl<ToolStrip>(dlg, "tlsTs"), "g");
+                    FormDriver.Click(dlg, "g");
                     strWhere = dlg.Where;
                 });
                 frmSPlanA frm = FormDriver.Open<frmSPlanA>("A02001011", 0, "");
@@ -138,7 +137,7 @@ namespace tsSell.Tests
                     Pick(FormDriver.Ctl<clsSelectText>(dlg, "stxtsellorder_customer"), "customer_no", "customer_name", "C003");
                     FormDriver.Ctl<clsMultiColumnComboBoxEx>(dlg, "cbotsellorder_clearing").SelectedIndex = 3;
                     SetRange(dlg, "dtetsellorder_date", new DateTime(2019, 4, 10), new DateTime(2019, 4, 11));
-                    dlg.tlsTsItemClicked(FormDriver.Ctl<ToolStrip>(dlg, "tlsTs"), "g");
+                    FormDriver.Click(dlg, "g");
                 });
                 frmSOrderS frm = FormDriver.Open<frmSOrderS>("A02002011", 0, "");
                 try
@@ -236,7 +235,7 @@ namespace tsSell.Tests
                     FormDriver.Ctl<clsMultiColumnComboBoxEx>(dlg, "cbotsellret_type").SelectedIndex = 1;
                     Pick(FormDriver.Ctl<clsSelectText>(dlg, "stxtsellret_employe"), "employe_no", "employe_name", "E002");
                     SetRange(dlg, "dtetsellret_date", new DateTime(2019, 6, 10), new DateTime(2019, 6, 10));
-                    dlg.tlsTsItemClicked(FormDriver.Ctl<ToolStrip>(dlg, "tlsTs"), "g");
+                    FormDriver.Click(dlg, "g");
                 });
                 tsSellStubs.ListForm frm = FormDriver.Open<tsSellStubs.ListForm>("A02003052", 0, "");
                 try

@@ -56,12 +56,15 @@ namespace tsSell.Tests
             for (int i = 0; i < 5; i++) Application.DoEvents();
         }
 
-        /// <summary>Clicks the toolbar button with this Tag (through the form's own dispatcher).</summary>
+        /// <summary>Clicks the toolbar button with this Tag (through the form's own dispatcher). A modal dialog is
+        /// not pumped afterwards: under Mono, DoEvents inside the dialog's own modal loop after it closed itself
+        /// leaves ShowDialog waiting for ever.</summary>
         public static string Click(clsFormSingleTs pfrm, string pstrTag)
         {
+            bool blnModal = pfrm.Modal;
             ToolStrip tls = Ctl<ToolStrip>(pfrm, "tlsTs");
             string strRet = pfrm.tlsTsItemClicked(tls, pstrTag);
-            Pump();
+            if (!blnModal) Pump();
             return strRet;
         }
 

@@ -82,12 +82,6 @@ namespace tsSell.Tests
             Raise(item.Owner, typeof(ToolStrip), "OnItemClicked", new ToolStripItemClickedEventArgs(item));
         }
 
-        /// <summary>A toolbar button of a dialog (from inside OnDialog: no message pumping once the dialog disposed itself).</summary>
-        private static void DialogClick(tsFormSingle.clsFormSingleTs pdlg, string pstrTag)
-        {
-            pdlg.tlsTsItemClicked(FormDriver.Ctl<ToolStrip>(pdlg, "tlsTs"), pstrTag);
-        }
-
         private static void PressRowButton(frmSOrderS pfrm, string pstrName)
         {
             Button but = FormDriver.Ctl<Button>(pfrm, pstrName);
@@ -310,12 +304,12 @@ namespace tsSell.Tests
                 FormDriver.OnDialog<frmSOrderSBrow>(d =>
                 {
                     FormDriver.Ctl<clsSelectText>(d, "stxtsellorder_no").Text = strNo;
-                    DialogClick(d, "g");
+                    FormDriver.Click(d, "g");
                 });
                 Press(frm, "d");
                 Assert.Equal(strNo, Text(frm, "txttsellorder_no"));
                 Assert.Equal("P004", GridParts(frm));
-                FormDriver.OnDialog<frmSOrderSBrow>(d => DialogClick(d, "i"));
+                FormDriver.OnDialog<frmSOrderSBrow>(d => FormDriver.Click(d, "i"));
                 Press(frm, "d");
                 Assert.Equal(strNo, Text(frm, "txttsellorder_no"));
                 Assert.Equal("P004", GridParts(frm));
@@ -480,7 +474,7 @@ namespace tsSell.Tests
                         }
                         f.Controls.OfType<Button>().First(b => b.Text == "确定").PerformClick();
                     });
-                    DialogClick(d, "g");
+                    FormDriver.Click(d, "g");
                 });
                 PressRowButton(frm, "btnsellplan");
                 Assert.Contains(strPlan, strMasters.Split(' '));

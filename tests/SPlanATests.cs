@@ -16,15 +16,6 @@ namespace tsSell.Tests
     /// </summary>
     public class SPlanATests
     {
-        /// <summary>
-        /// A toolbar click inside a modal dialog, without FormDriver.Click's DoEvents: under Mono, pumping inside
-        /// the dialog's own modal loop after it closed itself leaves ShowDialog waiting for ever.
-        /// </summary>
-        private static void DialogClick(tsFormSingle.clsFormSingleTs pdlg, string pstrTag)
-        {
-            pdlg.tlsTsItemClicked(FormDriver.Ctl<ToolStrip>(pdlg, "tlsTs"), pstrTag);
-        }
-
         private static frmSPlanA OpenPlan(string pstrNo)
         {
             return FormDriver.Open<frmSPlanA>("A02001010", 1, " Where tsellplan_no='" + pstrNo + "'");
@@ -74,7 +65,7 @@ namespace tsSell.Tests
         {
             string strA = NewPlan(0), strB = NewPlan(0);
             FormDriver.Init();
-            FormDriver.OnDialog<frmSPlanABrow>(d => DialogClick(d, "g"));
+            FormDriver.OnDialog<frmSPlanABrow>(d => FormDriver.Click(d, "g"));
             Assert.Equal("0", tsFormSingle.clsFormSingleTs.OpenFunction("A02001010", 0, "", false));
             using (frmSPlanA frm = Application.OpenForms.OfType<frmSPlanA>().Last())
             {
@@ -94,7 +85,7 @@ namespace tsSell.Tests
                 Assert.Equal("0", FormDriver.Click(frm, "j"));
                 Assert.Equal(strList[0], txtNo.Text);
 
-                FormDriver.OnDialog<frmSPlanABrow>(d => DialogClick(d, "i"));
+                FormDriver.OnDialog<frmSPlanABrow>(d => FormDriver.Click(d, "i"));
                 Assert.Equal("1", FormDriver.Click(frm, "d"));
                 Assert.Equal(strList[0], txtNo.Text);
                 Assert.Equal("0", FormDriver.Click(frm, "m"));
@@ -237,7 +228,7 @@ namespace tsSell.Tests
                 frmSPlanABrow dlg = Application.OpenForms.OfType<frmSPlanABrow>().FirstOrDefault(f => f.Visible);
                 if (dlg == null) return;
                 blnDialog = true;
-                DialogClick(dlg, "i");
+                FormDriver.Click(dlg, "i");
             };
             tmr.Start();
             using (tmr)

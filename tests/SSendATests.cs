@@ -230,7 +230,7 @@ namespace tsSell.Tests
             OnDialog<frmSSendABrow>(dlg =>
             {
                 Ctl<clsSelectText>(dlg, "stxtsellsend_no").Text = strNo;
-                dlg.tlsTsItemClicked(Ctl<ToolStrip>(dlg, "tlsTs"), "g");
+                FormDriver.Click(dlg, "g");
             });
             using (frmSSendA frm = FormDriver.Open<frmSSendA>("A02003010", 0, ""))
             {
