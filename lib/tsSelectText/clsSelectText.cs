@@ -74,17 +74,10 @@ namespace tsSelectText
                 }
                 if (mdtblScreen == null || mstrScreenId != LookupId)
                 {
-                    mdtblScreen = clsOperationalData.OpenSqlTable("select screen_column,screen_caption,screen_width,screen_visible,screen_table from screen where screen_id=@id order by screen_seq",
-                        null, ref strErr, "@id", LookupId);
+                    mdtblScreen = tsDbgridOpt.clsDbgridOpt.GetScreen(LookupId, null, ref strErr);
                     if (strErr != "0")
                     {
-                        mdtblScreen = null;
                         return strErr;
-                    }
-                    if (mdtblScreen.Rows.Count == 0)
-                    {
-                        mdtblScreen = null;
-                        return "查找定义[" + LookupId + "]不存在";
                     }
                     mstrScreenId = LookupId;
                 }
