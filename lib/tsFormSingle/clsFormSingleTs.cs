@@ -560,7 +560,7 @@ namespace tsFormSingle
         #region 提供给子类的方法
 
         /// <summary>
-        /// 设定选择输入框的查找：查找定义、显示列、值列、条件(" where ..." 或 "")、排序、多选、可自由输入、
+        /// 设定选择输入框的查找：查找定义、显示列、值列、条件(" where ..." 或 "")、排序、多选、可自由输入（不起作用：找不到对应行的输入一律照原样作为 Value）、
         /// 表名（显示列不在查找定义中时从这个表取；没有时为显示列第一个 _ 之前的部分）
         /// </summary>
         public string SetSelectParam(clsSelectText pstx, string pstrLookupId, string pstrDisplay, string pstrValue,
@@ -572,7 +572,6 @@ namespace tsFormSingle
             pstx.Where = pstrWhere ?? "";
             pstx.Orderby = pstrOrderby ?? "";
             pstx.MultiSelect = pblnMulti;
-            pstx.InputFree = pblnInput;
             pstx.LookupTable = (pstrTable ?? "").Trim();
             pstx.FrmID = this.FrmID;
             pstx.UserLogin = this.UserLogin;

@@ -58,7 +58,6 @@ namespace tsSaveData
             public int Required;
             public int Edit;
             public object DefaultValue;
-            public Label Lbl;
             public string Caption;
             public int Seq;
             public int Point;
@@ -145,7 +144,6 @@ namespace tsSaveData
                 fld.Required = pintRequired;
                 fld.Edit = pintEdit;
                 fld.DefaultValue = pobjDefault;
-                fld.Lbl = plbl;
                 fld.Caption = pstrCaption ?? "";
                 fld.Seq = pintSeq;
                 fld.Point = pint15;

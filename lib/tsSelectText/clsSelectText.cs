@@ -47,8 +47,6 @@ namespace tsSelectText
         public string ValueField = "";
         /// <summary>可多选：选中的行放在 DtblDataSelect</summary>
         public bool MultiSelect;
-        /// <summary>可自由输入(SetSelectParam 的 pblnInput)。输入的文字找不到对应行时一律照原样作为 Value</summary>
-        public bool InputFree;
 
         /// <summary>表头表名（SetSelectParam 的第 9 个参数）：显示列不在查找定义中时从这个表取</summary>
         internal string LookupTable = "";
