@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using tsForm;
 using tsFormSingle;
@@ -66,6 +67,19 @@ namespace tsSell.Tests
             string strRet = pfrm.tlsTsItemClicked(tls, pstrTag);
             if (!blnModal) Pump();
             return strRet;
+        }
+
+        /// <summary>The toolbar button with this Tag.</summary>
+        public static ToolStripItem Button(Form pfrm, string pstrTag)
+        {
+            return Ctl<ToolStrip>(pfrm, "tlsTs").Items.Cast<ToolStripItem>().First(i => (i.Tag ?? "").ToString() == pstrTag);
+        }
+
+        /// <summary>Runs a control's protected On... handler for <paramref name="pe"/> (as the user's action does), then pumps.</summary>
+        public static void Raise(object pobj, string pstrMethod, EventArgs pe)
+        {
+            pobj.GetType().GetMethod(pstrMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { pe.GetType() }, null).Invoke(pobj, new object[] { pe });
+            Pump();
         }
 
         public static T Ctl<T>(Control pctl, string pstrName) where T : Control

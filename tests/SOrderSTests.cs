@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using tsSelectText;
 using tsSellUI;
@@ -63,23 +62,12 @@ namespace tsSell.Tests
             return string.Join(" ", Grid(pfrm).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["dsellorder_fittname"].Value)));
         }
 
-        private static ToolStripItem Button(frmSOrderS pfrm, string pstrTag)
-        {
-            return FormDriver.Ctl<ToolStrip>(pfrm, "tlsTs").Items.Cast<ToolStripItem>().First(i => (i.Tag ?? "").ToString() == pstrTag);
-        }
-
-        private static void Raise(object pobj, Type ptyp, string pstrMethod, EventArgs pe)
-        {
-            ptyp.GetMethod(pstrMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { pe.GetType() }, null).Invoke(pobj, new object[] { pe });
-            FormDriver.Pump();
-        }
-
         /// <summary>Clicks a toolbar button as a user does (it must be visible and enabled): the form's ItemClicked handler runs.</summary>
         private static void Press(frmSOrderS pfrm, string pstrTag)
         {
-            ToolStripItem item = Button(pfrm, pstrTag);
+            ToolStripItem item = FormDriver.Button(pfrm, pstrTag);
             Assert.True(item.Available && item.Enabled, "button " + pstrTag + " cannot be clicked");
-            Raise(item.Owner, typeof(ToolStrip), "OnItemClicked", new ToolStripItemClickedEventArgs(item));
+            FormDriver.Raise(item.Owner, "OnItemClicked", new ToolStripItemClickedEventArgs(item));
         }
 
         private static void PressRowButton(frmSOrderS pfrm, string pstrName)
@@ -103,11 +91,11 @@ namespace tsSell.Tests
                 }
                 else
                 {
-                    foreach (string v in pstrValues) Raise(dgv, typeof(DataGridView), "OnCellClick", new DataGridViewCellEventArgs(0, row(v)));
+                    foreach (string v in pstrValues) FormDriver.Raise(dgv, "OnCellClick", new DataGridViewCellEventArgs(0, row(v)));
                 }
                 f.Controls.OfType<Button>().First(b => b.Text == "确定").PerformClick();
             });
-            Raise(pstx, typeof(ComboBox), "OnDropDown", EventArgs.Empty);
+            FormDriver.Raise(pstx, "OnDropDown", EventArgs.Empty);
             FormDriver.Pump();
         }
 
@@ -152,8 +140,8 @@ namespace tsSell.Tests
                 Assert.True(Grid(frm).ReadOnly);
                 Assert.Equal(0, Grid(frm).Rows.Count);
                 Assert.True(Grid(frm).Columns.Contains("dsellorder_fittname1"));
-                Assert.True(Button(frm, "a").Enabled && Button(frm, "d").Enabled);
-                Assert.False(Button(frm, "b").Enabled || Button(frm, "f").Enabled || Button(frm, "n").Enabled || Button(frm, "e").Enabled);
+                Assert.True(FormDriver.Button(frm, "a").Enabled && FormDriver.Button(frm, "d").Enabled);
+                Assert.False(FormDriver.Button(frm, "b").Enabled || FormDriver.Button(frm, "f").Enabled || FormDriver.Button(frm, "n").Enabled || FormDriver.Button(frm, "e").Enabled);
             }
         }
 
@@ -168,7 +156,7 @@ namespace tsSell.Tests
                 Assert.Equal("杭州远航设备公司", Text(frm, "stxtsellorder_customer"));
                 Assert.Equal("P001 P002", GridParts(frm));
                 Assert.Equal("初始", Text(frm, "lblStateValue"));
-                Assert.True(Button(frm, "b").Enabled && Button(frm, "n").Enabled);
+                Assert.True(FormDriver.Button(frm, "b").Enabled && FormDriver.Button(frm, "n").Enabled);
                 Assert.Empty(FormDriver.Messages);
             }
         }
@@ -192,7 +180,7 @@ namespace tsSell.Tests
                 Assert.Equal(0, Grid(frm).Rows.Count);
                 Assert.False(Grid(frm).ReadOnly);
                 Assert.True(FormDriver.Ctl<Button>(frm, "butLast").Enabled && FormDriver.Ctl<Button>(frm, "btnsellplan").Enabled);
-                Assert.True(Button(frm, "f").Enabled && Button(frm, "h").Enabled && !Button(frm, "a").Enabled);
+                Assert.True(FormDriver.Button(frm, "f").Enabled && FormDriver.Button(frm, "h").Enabled && !FormDriver.Button(frm, "a").Enabled);
                 Assert.Empty(FormDriver.Messages);
             }
         }
@@ -245,7 +233,7 @@ namespace tsSell.Tests
                 Assert.Equal("P004:1:32 P002:3:1260", Lines(strId));
                 Assert.True(Grid(frm).ReadOnly);
                 Assert.Equal("P004 P002", GridParts(frm));
-                Assert.True(Button(frm, "b").Enabled && Button(frm, "n").Enabled && !Button(frm, "f").Enabled);
+                Assert.True(FormDriver.Button(frm, "b").Enabled && FormDriver.Button(frm, "n").Enabled && !FormDriver.Button(frm, "f").Enabled);
             }
         }
 
@@ -266,7 +254,7 @@ namespace tsSell.Tests
             }
             using (frmSOrderS frm = OpenOrder("tsellorder_no='" + NewOrder(1, "E001", "P001", 18.5) + "'"))
             {
-                Assert.False(Button(frm, "b").Enabled);
+                Assert.False(FormDriver.Button(frm, "b").Enabled);
             }
         }
 
@@ -278,8 +266,8 @@ namespace tsSell.Tests
             string strA = NewOrder(0, "E001", "P001", 18.5), strB = NewOrder(0, "E001", "P002", 420, "P003", 65);
             using (frmSOrderS frm = OpenOrder("tsellorder_no in ('" + strA + "','" + strB + "')"))
             {
-                Assert.False(Button(frm, "c").Available);
-                Raise(frm, typeof(Control), "OnKeyDown", new KeyEventArgs(Keys.F4));
+                Assert.False(FormDriver.Button(frm, "c").Available);
+                FormDriver.Raise(frm, "OnKeyDown", new KeyEventArgs(Keys.F4));
                 Assert.Equal(strA, Text(frm, "txttsellorder_no"));
                 Assert.Equal("0", FormDriver.Click(frm, "c"));
                 Assert.Equal(new[] { "确定删除这笔资料吗?" }, FormDriver.Messages);
@@ -349,7 +337,7 @@ namespace tsSell.Tests
                 Assert.True(Grid(frm).ReadOnly);
                 Assert.Equal("", Text(frm, "txttsellorder_text"));
                 Assert.Equal("P001:1:18.5 P002:1:420", Lines(strNo));
-                Assert.True(Button(frm, "b").Enabled && !Button(frm, "f").Enabled);
+                Assert.True(FormDriver.Button(frm, "b").Enabled && !FormDriver.Button(frm, "f").Enabled);
             }
         }
 
@@ -368,12 +356,12 @@ namespace tsSell.Tests
                 Assert.Equal(new object[] { "E001", "E002", "销售订单作废", "销售订单单号：" + strNo + "已作废，请确认！" },
                     new[] { "from", "to", "title", "text" }.Select(c => dr["message_" + c]).ToArray());
                 Assert.Equal("作废", Text(frm, "lblStateValue"));
-                Assert.False(Button(frm, "n").Enabled || Button(frm, "b").Enabled);
+                Assert.False(FormDriver.Button(frm, "n").Enabled || FormDriver.Button(frm, "b").Enabled);
                 Assert.Equal("P001:1:18.5", Lines(strNo));
             }
             using (frmSOrderS frm = OpenOrder("tsellorder_no='" + NewOrder(1, "E001", "P001", 18.5) + "'"))
             {
-                Assert.False(Button(frm, "n").Enabled);
+                Assert.False(FormDriver.Button(frm, "n").Enabled);
             }
         }
 
@@ -402,7 +390,7 @@ namespace tsSell.Tests
             string strA = NewOrder(0, "E001", "P001", 18.5), strB = NewOrder(0, "E001", "P002", 420), strC = NewOrder(0, "E001", "P003", 65, "P004", 32);
             using (frmSOrderS frm = OpenOrder("tsellorder_no in ('" + strA + "','" + strB + "','" + strC + "')"))
             {
-                Assert.False(Button(frm, "j").Enabled);
+                Assert.False(FormDriver.Button(frm, "j").Enabled);
                 Press(frm, "m");
                 Assert.Equal(strC + " P003 P004", Text(frm, "txttsellorder_no") + " " + GridParts(frm));
                 Press(frm, "k");

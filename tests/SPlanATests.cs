@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using tsSelectText;
 using tsSellUI;
@@ -43,19 +42,6 @@ namespace tsSell.Tests
         private static int MessageCount(string pstrNo)
         {
             return int.Parse(FormDriver.Scalar("select count(*) from message where message_text like @t", "@t", "%" + pstrNo + "%"));
-        }
-
-        private static ToolStripItem Button(frmSPlanA pfrm, string pstrTag)
-        {
-            return FormDriver.Ctl<ToolStrip>(pfrm, "tlsTs").Items.Cast<ToolStripItem>().First(i => (i.Tag ?? "").ToString() == pstrTag);
-        }
-
-        private static void Raise(Control pctl, string pstrMethod, EventArgs pe)
-        {
-            MethodInfo mi = typeof(Control).GetMethod(pstrMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { pe.GetType() }, null)
-                ?? pctl.GetType().GetMethod(pstrMethod, BindingFlags.Instance | BindingFlags.NonPublic);
-            mi.Invoke(pctl, new object[] { pe });
-            FormDriver.Pump();
         }
 
         // Job: browse through frmSPlanABrow (opened from the menu, GoList 0) and page through the result;
@@ -101,7 +87,7 @@ namespace tsSell.Tests
         {
             using (frmSPlanA frm = OpenPlan("SP202612010001"))
             {
-                Assert.True(Button(frm, "o").Enabled);
+                Assert.True(FormDriver.Button(frm, "o").Enabled);
                 DateTime dteBefore = DateTime.Now.AddSeconds(-1);
                 Assert.Equal("0", FormDriver.Click(frm, "o"));
                 DataRow dr = Plan("SP202612010001");
@@ -113,8 +99,8 @@ namespace tsSell.Tests
                 Assert.Equal("E001", drMsg["message_to"].ToString());
                 Assert.Equal("销售计划单审核", drMsg["message_title"].ToString());
                 Assert.Equal("审核", FormDriver.Ctl<Label>(frm, "lblStateValue").Text);
-                Assert.False(Button(frm, "o").Enabled);
-                Assert.True(Button(frm, "s").Enabled);
+                Assert.False(FormDriver.Button(frm, "o").Enabled);
+                Assert.True(FormDriver.Button(frm, "s").Enabled);
                 Assert.Empty(FormDriver.Messages);
             }
         }
@@ -131,7 +117,7 @@ namespace tsSell.Tests
                 Assert.Equal("E001", drMsg["message_to"].ToString());
                 Assert.Equal("销售计划单作废", drMsg["message_title"].ToString());
                 Assert.Equal("作废", FormDriver.Ctl<Label>(frm, "lblStateValue").Text);
-                Assert.False(Button(frm, "n").Enabled || Button(frm, "o").Enabled || Button(frm, "s").Enabled);
+                Assert.False(FormDriver.Button(frm, "n").Enabled || FormDriver.Button(frm, "o").Enabled || FormDriver.Button(frm, "s").Enabled);
             }
         }
 
@@ -142,13 +128,13 @@ namespace tsSell.Tests
         {
             using (frmSPlanA frm = OpenPlan("SP202612010004"))
             {
-                Raise(frm, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.F9));
+                FormDriver.Raise(frm, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.F9));
                 DataRow dr = Plan("SP202612010004");
                 Assert.Equal(0, Convert.ToInt32(dr["tsellplan_state"]));
                 Assert.Equal("", dr["tsellplan_approve"].ToString());
                 Assert.Equal(DBNull.Value, dr["tsellplan_time"]);
                 Assert.Equal(0, MessageCount("SP202612010004"));
-                Assert.True(Button(frm, "o").Enabled);
+                Assert.True(FormDriver.Button(frm, "o").Enabled);
                 Assert.Empty(FormDriver.Messages);
             }
         }
@@ -184,7 +170,7 @@ namespace tsSell.Tests
                     txtEdit.Text = "审核时改的备注";
                     d.Controls.OfType<Button>().First(b => b.Text == "保存").PerformClick();
                 });
-                Raise(txt, "OnClick", EventArgs.Empty);
+                FormDriver.Raise(txt, "OnClick", EventArgs.Empty);
                 Assert.Equal("原备注", strShown);
                 Assert.Equal("审核时改的备注", txt.Text);
                 Assert.Equal("0", FormDriver.Click(frm, "o"));
@@ -207,7 +193,7 @@ namespace tsSell.Tests
                     d.Controls.OfType<TextBox>().First().Text = "E003";
                     d.Controls.OfType<Button>().First(b => b.Text == "确定").PerformClick();
                 });
-                Raise(stxEmploye, "OnDropDown", EventArgs.Empty);
+                FormDriver.Raise(stxEmploye, "OnDropDown", EventArgs.Empty);
                 FormDriver.Pump();
                 Assert.Equal("E003", stxEmploye.Value);
                 Assert.Equal("市场部", stxDepart.Text);
@@ -241,8 +227,8 @@ namespace tsSell.Tests
                 DataGridView dgv = FormDriver.Ctl<DataGridView>(frm, "dgbData");
                 Assert.Equal(new[] { "P001", "P002", "P003" }, dgv.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => r.Cells["dsellplan_fittname"].Value.ToString()).ToArray());
-                Assert.True(Button(frm, "s").Enabled);
-                Assert.False(Button(frm, "o").Enabled || Button(frm, "n").Enabled);
+                Assert.True(FormDriver.Button(frm, "s").Enabled);
+                Assert.False(FormDriver.Button(frm, "o").Enabled || FormDriver.Button(frm, "n").Enabled);
             }
         }
 
@@ -295,7 +281,7 @@ namespace tsSell.Tests
                     Assert.Equal(0, MessageCount(strNo));
                     Assert.Equal("初始", FormDriver.Ctl<Label>(frm, "lblStateValue").Text);
                     Assert.Equal("", FormDriver.Ctl<clsSelectText>(frm, "stxtsellplan_approve").Text);
-                    Assert.True(Button(frm, "o").Enabled);
+                    Assert.True(FormDriver.Button(frm, "o").Enabled);
                 }
             }
             finally
