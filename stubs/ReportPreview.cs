@@ -46,14 +46,7 @@ namespace tsSellStubs
                         dlg.Text = "打印预览 - " + page.Title;
                         dlg.Width = 900;
                         dlg.Height = 700;
-                        if (powner != null)
-                        {
-                            dlg.ShowDialog(powner);
-                        }
-                        else
-                        {
-                            dlg.ShowDialog();
-                        }
+                        dlg.ShowDialog(powner);
                     }
                 }
                 else
@@ -90,14 +83,7 @@ namespace tsSellStubs
                         tls.Items.Add(new ToolStripLabel("共 " + lstPages.Count.ToString() + " 页"));
                         frm.Controls.Add(pnl);
                         frm.Controls.Add(tls);
-                        if (powner != null)
-                        {
-                            frm.ShowDialog(powner);
-                        }
-                        else
-                        {
-                            frm.ShowDialog();
-                        }
+                        frm.ShowDialog(powner);
                     }
                     foreach (Bitmap bmp in lstPages)
                     {
