@@ -113,8 +113,8 @@ namespace tsSellUI
                 if (fEditForm.ExitSavebln)
                 {
                     txttsellsend_text.Text = fEditForm.EditText;
-                    fEditForm.Dispose();
                 }
+                fEditForm.Dispose();
             }
             catch (Exception ee)
             {
@@ -249,9 +249,9 @@ namespace tsSellUI
                             #region 生产订单
                             if (strdsellorder_number.Length > 0)
                             {
-                                // The plan line is found by plan number and item name, so every
-                                // plan row with that item name in the plan gets the quantity.
-                                strAfterRefSql = "update dsellplan set dsellplan_squty=dsellplan_squty+" + dbldsellsend_quty + " where idno in (select tsellplan_idno from tsellplan where tsellplan_no= '" + tsPublicFun.clsPublicFun.ReplaceStr(strdsellorder_number) + "') and dsellplan_fittname='" + tsPublicFun.clsPublicFun.ReplaceStr(strdsellsend_fittname) + "'";
+                                // The plan line is found by plan number and item name; where the
+                                // plan holds the item on several rows, the first of them gets the quantity.
+                                strAfterRefSql = "update dsellplan set dsellplan_squty=dsellplan_squty+" + dbldsellsend_quty + " where idno in (select tsellplan_idno from tsellplan where tsellplan_no= '" + tsPublicFun.clsPublicFun.ReplaceStr(strdsellorder_number) + "') and dsellplan_fittname='" + tsPublicFun.clsPublicFun.ReplaceStr(strdsellsend_fittname) + "' and seq=(select min(seq) from dsellplan p where p.idno=dsellplan.idno and p.dsellplan_fittname=dsellplan.dsellplan_fittname)";
                                 strUpdates += ";" + strAfterRefSql;
                                 
                             }
@@ -288,6 +288,12 @@ namespace tsSellUI
                     {
                         strdsellsend_quseq = dgbData["dsellsend_quseq", i].Value.ToString().Trim();
                         dbldsellsend_quty = Convert.ToDouble(dgbData["dsellsend_quty", i].Value.ToString());
+                        // Earlier lines that quote the same order line ship from it too.
+                        for (int j = 0; j < i; j++)
+                        {
+                            if (dgbData["dsellsend_oddnum", j].Value.ToString().Trim() == strdsellsend_oddnum && dgbData["dsellsend_quseq", j].Value.ToString().Trim() == strdsellsend_quseq)
+                                dbldsellsend_quty += Convert.ToDouble(dgbData["dsellsend_quty", j].Value.ToString());
+                        }
                         DataTable mdtblGriddsellorder = new DataTable();
                         #region 订单
                         strRefErr = Getdsellorder(strdsellsend_oddnum, strdsellsend_quseq, ref mdtblGriddsellorder);
@@ -363,10 +369,9 @@ namespace tsSellUI
                 if (strRefErr != "0") return strRefErr;
 
                 string strdiscount = ntxtsellsend_discount.Value.ToString().Trim();
-                if (strdiscount == "") strdiscount = "0";
+                if (strdiscount == "") strdiscount = "100";
                 // The discount field is a percentage of the total, not an amount off. Example:
-                // total 200 with discount 95 gives 190. An empty discount becomes 0, which makes
-                // the total 0.
+                // total 200 with discount 95 gives 190. An empty discount is 100, no discount.
                 dpltotal = System.Math.Round(dpltotal * (Convert.ToDouble(strdiscount) / 100), this.AmountPoint);//优惠后金额
 
                 if (cbotsellsend_type.SelectedIndex == 1)//记账
@@ -427,7 +432,7 @@ namespace tsSellUI
                 if (strRefErr != "0") return strRefErr;
 
                 string strdiscount = ntxtsellsend_discount.Value.ToString().Trim();
-                if (strdiscount == "") strdiscount = "0";
+                if (strdiscount == "") strdiscount = "100";
                 dpltotal = System.Math.Round(dpltotal * (Convert.ToDouble(strdiscount) / 100), this.AmountPoint);//优惠后金额
 
                 if (cbotsellsend_type.SelectedIndex == 1)//记账

@@ -553,7 +553,7 @@ namespace tsSellUI
                 }
                 String strsellsend_discount = this.ntxtsellsend_discount.Value.ToString().Trim();
                 if (strsellsend_discount == "")
-                    strsellsend_discount = "0";
+                    strsellsend_discount = "100";
                 //计算实际销售单据的应收
                 dsellsend_totals = Math.Round(dsellsend_totals * (Convert.ToDouble(strsellsend_discount) / 100), this.AmountPoint);
                 //赊销 应收金额
@@ -640,7 +640,7 @@ namespace tsSellUI
                 String strsellsend_discount = this.ntxtsellsend_discount.Value.ToString().Trim();
 
                 if (strsellsend_discount == "")
-                    strsellsend_discount = "0";
+                    strsellsend_discount = "100";
                 dsellsend_totals = Math.Round(dsellsend_totals * (Convert.ToDouble(strsellsend_discount) / 100), this.AmountPoint);
                 //赊销 应收金额
                 if (this.cbotsellsend_type.SelectedIndex == 1)
@@ -901,8 +901,6 @@ namespace tsSellUI
                             return strRet;
                         if (mdtblGridtpasadel.Rows.Count < 1)
                         {
-                            // A missing header resets the flag to false, even after an earlier row
-                            // had found a voucher number.
                             blpasadel2 = false;
                         }
                         else
@@ -921,7 +919,9 @@ namespace tsSellUI
                             }
                             else
                             {
+                                blpasadel2 = true;
                                 strpasadel2 = "生成的应收款单 " + strno + " 已经产生凭证号";
+                                break;
                             }
                         }
                     }

@@ -94,10 +94,9 @@ namespace tsSellUI
 						strBillTsellplanSno= mdtblGridtdsellorder.Rows[0]["dsellorder_number"].ToString().Trim();
 						if(strBillTsellplanSno.Length>0)///<--找到则需要更新销售计划中对应的产品的发货数量
 						{
-							// The plan line is matched by part name, not by seq. So every plan
-							// line of that plan with the same part name has the quantity
-							// subtracted.
-							strUpdate="update dsellplan set dsellplan_squty=dsellplan_squty-"+dblQuty+" where idno in (select tsellplan_idno from tsellplan where tsellplan_no= '"+SqlText(strBillTsellplanSno)+"') and dsellplan_fittname='"+SqlText(strFitt)+"'";
+							// The plan line is matched by part name, not by seq: as on approval,
+							// the first plan line of that part has the quantity subtracted.
+							strUpdate="update dsellplan set dsellplan_squty=dsellplan_squty-"+dblQuty+" where idno in (select tsellplan_idno from tsellplan where tsellplan_no= '"+SqlText(strBillTsellplanSno)+"') and dsellplan_fittname='"+SqlText(strFitt)+"' and seq=(select min(seq) from dsellplan p where p.idno=dsellplan.idno and p.dsellplan_fittname=dsellplan.dsellplan_fittname)";
 							strUpdates+=";"+strUpdate;
 							
 						}

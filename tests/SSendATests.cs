@@ -641,8 +641,8 @@ namespace tsSell.Tests
             }
         }
 
-        // Order rules on approval: more than the order line has left, or an order line that does not exist,
-        // refuses the approval and nothing is written.
+        // Order rules on approval: more than the order line has left (on one line, or on two lines that quote
+        // the same order line), or an order line that does not exist, refuses the approval and nothing is written.
         [Fact]
         public void ApprovalRefusesOverOrderedAndMissingOrderLines()
         {
@@ -659,11 +659,41 @@ namespace tsSell.Tests
                 Click(frm, "n");
 
                 Messages.Clear();
+                string strSplit = NewNote(frm, "C001", 1, null, () => { AddLine(frm, "W01", "P001", dblLeft, 18.5, Order, 1); AddLine(frm, "W02", "P001", 1, 18.5, Order, 1); });
+                Assert.Equal("1", Click(frm, "o"));
+                Assert.Contains("超出数量为1", Messages.Single());
+                Assert.Equal("0", State(strSplit));
+                Assert.Equal(60 - dblLeft, Sold());
+                Click(frm, "n");
+
+                Messages.Clear();
                 string strMissing = NewNote(frm, "C001", 1, null, () => AddLine(frm, "W02", "P001", 1, 18.5, Order, 9));
                 Assert.Equal("1", Click(frm, "o"));
                 Assert.Equal("引用的订单不存在!", Messages.Single());
                 Assert.Equal("0", State(strMissing));
                 Click(frm, "n");
+            }
+        }
+
+        // A plan that holds the part on two lines: approval counts the shipped quantity once (on the first of
+        // them), withdraw takes it off that line again.
+        [Fact]
+        public void PlanLinesOfOnePartCountTheShipmentOnce()
+        {
+            string strKey = "T" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Exec("insert into tsellplan (tsellplan_idno,tsellplan_no,tsellplan_state) values (@id,@id,1)", "@id", strKey + "P");
+            Exec("insert into dsellplan (idno,seq,dsellplan_fittname,dsellplan_num) values (@id,1,'P004',10),(@id,2,'P004',20)", "@id", strKey + "P");
+            Exec("insert into tsellorder (tsellorder_idno,tsellorder_no,tsellorder_customer,tsellorder_state) values (@id,@id,'C002',1)", "@id", strKey + "O");
+            Exec("insert into dsellorder (idno,seq,dsellorder_fittname,dsellorder_num,dsellorder_number) values (@id,1,'P004',10,@plan)", "@id", strKey + "O", "@plan", strKey + "P");
+            Func<string> shipped = () => string.Join("|", Query("select dsellplan_squty from dsellplan where idno=@id order by seq", "@id", strKey + "P").Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0])));
+            using (frmSSendA frm = Open())
+            {
+                string strNo = NewNote(frm, "C002", 1, null, () => AddLine(frm, "W01", "P004", 3, 32, strKey + "O", 1));
+                Assert.Equal("0", Click(frm, "o"));
+                Assert.Equal("3|0", shipped());
+                UnAuditStockOuts(strNo);
+                Assert.Equal("0", Click(frm, "s"));
+                Assert.Equal("0|0", shipped());
             }
         }
 
