@@ -2703,12 +2703,17 @@ namespace tsSellUI
                         // Plan lines are matched by idno joined with seq as text. str3 must
                         // already be a parenthesised IN list.
                         pstrWhere = " where idno+cast(seq as nvarchar) in " + str3;
-                        this.SetGridDataValue2(pstrWhere);
+                        string strRefErr = this.SetGridDataValue2(pstrWhere);
+                        if (strRefErr != "0")
+                        {
+                            PublicFun.MessageBoxShow(strRefErr, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        }
                     }
                 }
             }
-            catch
+            catch (Exception exception)
             {
+                PublicFun.MessageBoxShow(exception.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 

@@ -1266,8 +1266,8 @@ namespace tsSellUI
                 if (fedt.ExitSavebln)
                 {
                     this.txttsellplan_text.Text = fedt.EditText;
-                    fedt.Dispose();
                 }
+                fedt.Dispose();
 
             }
             catch (Exception Err)
