@@ -378,7 +378,7 @@ namespace tsSellUI
                                 else
                                 {
                                     this.mDbgridOpt.ControlGridEdit(ref strRefErr, ref this.dgbData, true);
-                                    strRefErr = this.mSaveData.LockControlValue(true, base.TextBoxNo, base.FrmID);
+                                    if (strRefErr == "0") strRefErr = this.mSaveData.LockControlValue(true, base.TextBoxNo, base.FrmID);
                                     if (strRefErr != "0")
                                     {
                                         PublicFun.MessageBoxShow(strRefErr, MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -251,9 +251,8 @@ namespace tsSellUI
 					string strFitName=System.Convert.ToString(dgbData["dsellsend_fittname",intRowG].Value);
 					string strStorName=System.Convert.ToString(dgbData["dsellsend_storage",intRowG].Value);
                     str = tsInvertoryPost.clsInvertoryPost.GetStockQty(strFitName, strStorName, mdtblGrid1, ToolState, "dsellsend_fittname", "dsellsend_storage", "dsellsend_quty",ref dblStockQty,ref dblRealStockQty,ref dblOccu,ref dblnumber);
-					// On a lookup error the boxes keep their previous values and are not reset to
-					// zero.
-					if(str!="0") return;
+					// On a lookup error the boxes show 0, not the figures of the row before.
+					if(str!="0") dblStockQty=dblRealStockQty=dblOccu=dblnumber=0;
 				}
 				
 				ntxtpartstock_stosys.Text=dblStockQty.ToString();
