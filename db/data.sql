@@ -45,7 +45,7 @@ insert into userright (user_login, right_id, right_spmenu, right_sendconter) val
 ('E001','A02001010','1','@a 请求授权：@b'),('E001','A02002010','1','@a 请求授权：@b'),('E001','A02003010','1','@a 请求授权：@b'),
 ('E002','A02003021','1','');
 
--- menu (function ids of spec.md)
+-- menu
 insert into menu (menu_id, menu_seq, menu_caption, menu_form, menu_table, menu_screen, menu_target, menu_autono, menu_prefix) values
 ('A02001010',1,'销售计划审核','frmSPlanA','tsellplan','','',1,'SP'),
 ('A02002010',2,'销售订单维护','frmSOrderS','tsellorder','','',1,'SO'),

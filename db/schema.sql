@@ -1,7 +1,7 @@
 -- tsSell database: every table the forms and the framework read or write.
 -- Plain types that SQL Server and SQLite both take. Lines tables: idno (= header id) + seq.
 
--- framework tables (see spec.md)
+-- framework tables
 create table code (
   code_id nvarchar(20) not null, code_seq int not null, code_value1 nvarchar(100), code_value2 nvarchar(100),
   primary key (code_id, code_seq));

@@ -8,7 +8,7 @@ namespace tsSell.Tests
 {
     public class OperationalDataTests
     {
-        // Issue 2 item 8: the withdraw-approval check of frmSPlanA (GetOK2, frmSPlanA.cs:1562-1566), run as
+        // The withdraw-approval check of frmSPlanA (GetOK2, frmSPlanA.cs:1562-1566), run as
         // the form sends it, through clsOperationalData on the SQL Server stand-in (tests/App.config, test.db
         // built from db/). It lists one row per sales or purchase order quoting the plan, none once void.
         [Fact]
