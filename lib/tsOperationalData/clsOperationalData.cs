@@ -41,7 +41,7 @@ namespace tsOperationalData
 
         public static void OpenSqlTable(string pstrSql, ref DataTable pdtbl, ref string pstrRefErr)
         {
-            OpenSqlTable(pstrSql, ref pdtbl, ref pstrRefErr, (DbCommand)null);
+            OpenSqlTable(pstrSql, ref pdtbl, ref pstrRefErr, null);
         }
 
         /// <summary>在 pcmd 的连接与交易上读取；pdtbl 不为 null 时清空后重填（保持同一实例）</summary>
@@ -68,7 +68,7 @@ namespace tsOperationalData
         /// <summary>第4参数（逾时）不用</summary>
         public static void OpenSqlTable(string pstrSql, ref DataTable pdtbl, ref string pstrRefErr, int pintTimeout)
         {
-            OpenSqlTable(pstrSql, ref pdtbl, ref pstrRefErr, (DbCommand)null);
+            OpenSqlTable(pstrSql, ref pdtbl, ref pstrRefErr, null);
         }
 
         /// <summary>执行以 ; 分隔的多条语句（空语句略过）</summary>
