@@ -99,12 +99,12 @@ namespace tsDbgridOpt
 
         internal static int ToInt(object pobj)
         {
-            int int1;
-            if (pobj == null || pobj == DBNull.Value || !int.TryParse(pobj.ToString().Trim(), out int1))
+            int intValue;
+            if (pobj == null || pobj == DBNull.Value || !int.TryParse(pobj.ToString().Trim(), out intValue))
             {
                 return 0;
             }
-            return int1;
+            return intValue;
         }
         #endregion
 
@@ -580,10 +580,10 @@ namespace tsDbgridOpt
                     intCol = pdgv.CurrentCell.ColumnIndex;
                     if (pblnInsert && pdgv.CurrentRow != null && pdgv.CurrentRow.DataBoundItem is DataRowView)
                     {
-                        int intI = dtbl.Rows.IndexOf(((DataRowView)pdgv.CurrentRow.DataBoundItem).Row);
-                        if (intI >= 0)
+                        int intIndex = dtbl.Rows.IndexOf(((DataRowView)pdgv.CurrentRow.DataBoundItem).Row);
+                        if (intIndex >= 0)
                         {
-                            intPos = intI + 1;
+                            intPos = intIndex + 1;
                         }
                     }
                 }
@@ -741,7 +741,7 @@ namespace tsDbgridOpt
                     strValues += ",@p" + i;
                 }
                 strSql += strValues + ")";
-                int intSeq2 = 0;
+                int intNewSeq = 0;
                 foreach (DataGridViewRow row in pdgv.Rows)
                 {
                     DataRowView drv = row.DataBoundItem as DataRowView;
@@ -754,12 +754,12 @@ namespace tsDbgridOpt
                         drv.EndEdit();
                     }
                     DataRow dr = drv.Row;
-                    intSeq2++;
+                    intNewSeq++;
                     object[] objPairs = new object[4 + lstCols.Count * 2];
                     objPairs[0] = "@idno";
                     objPairs[1] = pstrIdno;
                     objPairs[2] = "@seq";
-                    objPairs[3] = intSeq2;
+                    objPairs[3] = intNewSeq;
                     for (int i = 0; i < lstCols.Count; i++)
                     {
                         objPairs[4 + i * 2] = "@p" + i;
@@ -772,7 +772,7 @@ namespace tsDbgridOpt
                     }
                     if (dtbl.Columns.Contains("seq") && !dtbl.Columns["seq"].ReadOnly)
                     {
-                        dr["seq"] = intSeq2;
+                        dr["seq"] = intNewSeq;
                     }
                     if (dtbl.Columns.Contains("idno") && !dtbl.Columns["idno"].ReadOnly)
                     {
