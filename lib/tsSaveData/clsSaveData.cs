@@ -129,7 +129,7 @@ namespace tsSaveData
         /// </summary>
         public string AddFields(string pstrField, tsFieldType ptype, Control pctl, string pstrOperator,
             string pstrTable, string pstrCodeField, string pstrNameField, object pobjTag, int pintRequired,
-            int pintEdit, object pobjDefault, Label plbl, string pstrCaption, int pintSeq = 0, int pint15 = 0, int pint16 = 0)
+            int pintEdit, object pobjDefault, Label plbl, string pstrCaption, int pintSeq = 0, int pintPoint = 0, int pint16 = 0)
         {
             try
             {
@@ -146,7 +146,7 @@ namespace tsSaveData
                 fld.DefaultValue = pobjDefault;
                 fld.Caption = pstrCaption ?? "";
                 fld.Seq = pintSeq;
-                fld.Point = pint15;
+                fld.Point = pintPoint;
                 mlstFields.Add(fld);
                 return "0";
             }
