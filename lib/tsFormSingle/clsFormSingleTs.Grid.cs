@@ -198,15 +198,15 @@ namespace tsFormSingle
                 }
                 foreach (string strKey in pstrKeys)
                 {
-                    bool bln = false;
+                    bool blnFound = false;
                     foreach (DataRow dr in pdtblScreen.Rows)
                     {
                         if (string.Equals(clsDbgridOpt.ColumnName(dr["screen_column"].ToString()), strKey, StringComparison.OrdinalIgnoreCase))
                         {
-                            bln = true;
+                            blnFound = true;
                         }
                     }
-                    if (!bln)
+                    if (!blnFound)
                     {
                         strCols = strKey + "," + strCols;
                     }
