@@ -9,7 +9,7 @@ namespace tsSelectText
     /// <summary>
     /// 选择输入框：下拉时列出查找定义的资料，选中一行后 Text 为显示名称，Value 为代码
     /// 查找参数由 clsFormSingleTs.SetSelectParam 设定：LookupId(screen 的 screen_id)、DisplayField、
-    /// ValueField、Where(" where ..." 或 "")、Orderby、MultiSelect、InputFree。
+    /// ValueField、Where(" where ..." 或 "")、Orderby、MultiSelect。
     /// </summary>
     public class clsSelectText : ComboBox
     {
