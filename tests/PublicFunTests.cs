@@ -8,7 +8,7 @@ namespace tsSell.Tests
     /// <summary>
     /// The plan-line import (frmSOrderS) leans on DataTableMerger skipping key pairs already on the grid.
     /// </summary>
-    public class ControlsTests
+    public class PublicFunTests
     {
         [Fact]
         public void DataTableMergerSkipsKnownKeys()
