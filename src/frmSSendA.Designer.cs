@@ -9,7 +9,7 @@ namespace tsSellUI
 {
     public partial class frmSSendA
     {
-        // components, Dispose and the control fields are declared in frmSSendA.cs / frmSSendA.2.cs.
+        // components, Dispose and the control fields are declared in frmSSendA.cs / frmSSendA.Commands.cs.
 
         /// <summary>
         /// 设计器：建立销售发货单的工具栏、表头栏位、库存数字框与明细表格，并挂上事件
