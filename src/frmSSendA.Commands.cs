@@ -826,7 +826,7 @@ namespace tsSellUI
 
                 strEr = "Select code_seq,code_value1,code_value2 from code where code_id='A02003020'";
                 clsMultiColumnComboBox clsc4 = new clsMultiColumnComboBox();
-                clsc4.GetMultiColumnComboBoxDataSource(strEr, "code_value1", "code_value1", "code_value2", ref cboOther, (string)null);
+                clsc4.GetMultiColumnComboBoxDataSource(strEr, "code_value1", "code_value1", "code_value2", ref cboOther, null);
 
                 return "0";
             }
