@@ -359,15 +359,15 @@ namespace tsSellUI
 
             try
             {
-                String ct, ad, md, np;
+                String strCustomer, strAdd, strMobile, strCollect;
 
-                ct = stxtsellsend_ctno.Text.Trim();
-                ad = txttsellsend_add.Text.Trim();
-                md = ntxtsellsend_Mobile.Text.Trim();
-                np = ntxtsellsend_collect.Text.Trim();
+                strCustomer = stxtsellsend_ctno.Text.Trim();
+                strAdd = txttsellsend_add.Text.Trim();
+                strMobile = ntxtsellsend_Mobile.Text.Trim();
+                strCollect = ntxtsellsend_collect.Text.Trim();
                 // The cash-collected amount is checked as text, so a value of 0 still counts as
                 // present; only an empty box fails the check.
-                if (ct.Length == 0 || ad.Length == 0 || md.Length == 0 || np.Length == 0)
+                if (strCustomer.Length == 0 || strAdd.Length == 0 || strMobile.Length == 0 || strCollect.Length == 0)
                 {
 
                     if (SpMenu_FG.Substring(0, 1) == "0")
@@ -484,13 +484,13 @@ namespace tsSellUI
                     return strEr;
                 }
 
-                String abc;
+                String strTextmail;
 
-                abc = "销售发货单号：" + txttsellsend_no.Text.ToString() + "已通过审核，请确认！";
+                strTextmail = "销售发货单号：" + txttsellsend_no.Text.ToString() + "已通过审核，请确认！";
                 // The message goes to the note's creator, taken from stxtsellsend_made.Value, not
                 // to the approver. A failed send returns an error even though the postings above
                 // have already run.
-                strEr = base.SendInfRoecord(UserLogin, stxtsellsend_made.Value.ToString(), "销售发货单审核", abc, DateTime.Now, CmdData);
+                strEr = base.SendInfRoecord(UserLogin, stxtsellsend_made.Value.ToString(), "销售发货单审核", strTextmail, DateTime.Now, CmdData);
                 if (strEr != "0")
                 {
                     return strEr;
@@ -522,17 +522,15 @@ namespace tsSellUI
             try
             {
                 String strEr = "0";
-                String sqlstr1;
-                String sqlstr2;
-                Int32 intI;
+                String strApproveName;
+                String strApproveLogin;
+                Int32 intComSelectIndex;
                 DateTime dte;
 
-                // sqlstr1 and sqlstr2 are reused here to hold the approver's name and login, not
-                // SQL.
-                sqlstr1 = stxtsellsend_approve.Text;
-                sqlstr2 = stxtsellsend_approve.Value;
+                strApproveName = stxtsellsend_approve.Text;
+                strApproveLogin = stxtsellsend_approve.Value;
                 dte  = dtetsellsend_time.Value;
-                intI  = cbotsellsend_state.SelectedIndex;
+                intComSelectIndex  = cbotsellsend_state.SelectedIndex;
                 cbotsellsend_state.SelectedIndex = 0;
                 stxtsellsend_approve.Text = "";
                 stxtsellsend_approve.Value = "";
@@ -540,11 +538,11 @@ namespace tsSellUI
                 strEr = base.UnApprovalClick();
                 if (strEr != "0")
                 {
-                    stxtsellsend_approve.Text = sqlstr1;
-                    stxtsellsend_approve.Value = sqlstr2;
+                    stxtsellsend_approve.Text = strApproveName;
+                    stxtsellsend_approve.Value = strApproveLogin;
                     dtetsellsend_time.Checked = true;
                     dtetsellsend_time.Value = dte;
-                    cbotsellsend_state.SelectedIndex = intI;
+                    cbotsellsend_state.SelectedIndex = intComSelectIndex;
                 }
                 return strEr;
             }
@@ -802,31 +800,31 @@ namespace tsSellUI
 
         private String SetCoboBoxIni() //下拉菜单
         {
-            String strEr = "";
+            String strSql = "";
 
             try
             {
-                strEr = "Select code_seq,code_value1 from code where code_id='A02003010_2' ";
+                strSql = "Select code_seq,code_value1 from code where code_id='A02003010_2' ";
                 clsMultiColumnComboBox clsc = new clsMultiColumnComboBox();
-                clsc.GetMultiColumnComboBoxDataSource(strEr, "code_value1", "code_value1", "code_seq", ref cbotsellsend_state, lbltsellsend_state.Text);
+                clsc.GetMultiColumnComboBoxDataSource(strSql, "code_value1", "code_value1", "code_seq", ref cbotsellsend_state, lbltsellsend_state.Text);
                 cbotsellsend_state.Text = "";
                 cbotsellsend_state.SelectedIndex = -1;
 
-                strEr = "Select code_seq,code_value1 from code where code_id='settleway' ";
+                strSql = "Select code_seq,code_value1 from code where code_id='settleway' ";
                 clsMultiColumnComboBox clsc2 = new clsMultiColumnComboBox();
-                clsc2.GetMultiColumnComboBoxDataSource(strEr, "code_value1", "code_value1", "code_seq", ref cbotsellsend_clearing, lbltsellsend_clearing.Text);
+                clsc2.GetMultiColumnComboBoxDataSource(strSql, "code_value1", "code_value1", "code_seq", ref cbotsellsend_clearing, lbltsellsend_clearing.Text);
                 cbotsellsend_clearing.Text = "";
                 cbotsellsend_clearing.SelectedIndex = -1;
 
-                strEr = "Select code_seq,code_value1 from code where code_id='A02003010_1' ";
+                strSql = "Select code_seq,code_value1 from code where code_id='A02003010_1' ";
                 clsMultiColumnComboBox clsc3 = new clsMultiColumnComboBox();
-                clsc3.GetMultiColumnComboBoxDataSource(strEr, "code_value1", "code_value1", "code_seq", ref cbotsellsend_type, lbltsellsend_type.Text);
+                clsc3.GetMultiColumnComboBoxDataSource(strSql, "code_value1", "code_value1", "code_seq", ref cbotsellsend_type, lbltsellsend_type.Text);
                 cbotsellsend_type.Text = "";
                 cbotsellsend_type.SelectedIndex = -1;
 
-                strEr = "Select code_seq,code_value1,code_value2 from code where code_id='A02003020'";
+                strSql = "Select code_seq,code_value1,code_value2 from code where code_id='A02003020'";
                 clsMultiColumnComboBox clsc4 = new clsMultiColumnComboBox();
-                clsc4.GetMultiColumnComboBoxDataSource(strEr, "code_value1", "code_value1", "code_value2", ref cboOther, null);
+                clsc4.GetMultiColumnComboBoxDataSource(strSql, "code_value1", "code_value1", "code_value2", ref cboOther, null);
 
                 return "0";
             }
