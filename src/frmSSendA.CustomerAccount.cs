@@ -308,10 +308,10 @@ namespace tsSellUI
                     for (i = 0; i < iRowCount; i++)
                     {
                         //赋值销售退货子表ID为其他表的外键关键字
-                        String strid10;
-                        strid10 = mdtblGriddsellret.Rows[i]["idno"].ToString().Trim();
+                        String strtsellret_idno;
+                        strtsellret_idno = mdtblGriddsellret.Rows[i]["idno"].ToString().Trim();
                         DataTable mdtblGridtsellret = new System.Data.DataTable();
-                        strRet = Gettsellret(strid10, ref mdtblGridtsellret);
+                        strRet = Gettsellret(strtsellret_idno, ref mdtblGridtsellret);
                         if (strRet != "0")
                             return strRet;
                         int intState = 0;
@@ -349,9 +349,9 @@ namespace tsSellUI
             String strRet = "0";
             try
             {
-                String sp1 = null;
-                sp1 = "select idno from dsellret where dsellret_oddnum='" + SqlEscape(strNo) + "'";
-                clsOperationalData.OpenSqlTable(sp1, ref mdtblGriddsellret, ref strRet, this.CmdData);
+                String strSql = null;
+                strSql = "select idno from dsellret where dsellret_oddnum='" + SqlEscape(strNo) + "'";
+                clsOperationalData.OpenSqlTable(strSql, ref mdtblGriddsellret, ref strRet, this.CmdData);
                 if (strRet != "0")//"0"为sql语句没有写错误
                     return strRet;
                 return strRet;
@@ -367,9 +367,9 @@ namespace tsSellUI
             String strRet = "0";
             try
             {
-                String sp1 = null;
-                sp1 = "select tsellret_no,tsellret_state from tsellret where tsellret_idno='" + SqlEscape(stridno) + "'";
-                clsOperationalData.OpenSqlTable(sp1, ref mdtblGridtsellret, ref strRet, this.CmdData);
+                String strSql = null;
+                strSql = "select tsellret_no,tsellret_state from tsellret where tsellret_idno='" + SqlEscape(stridno) + "'";
+                clsOperationalData.OpenSqlTable(strSql, ref mdtblGridtsellret, ref strRet, this.CmdData);
                 if (strRet != "0")//"0"为sql语句没有写错误
                     return strRet;
                 return strRet;
@@ -401,10 +401,10 @@ namespace tsSellUI
                     for (i = 0; i < iRowCount; i++)
                     {
                         //赋值应收款子表ID为其他表的外键关键字
-                        String strid11;
-                        strid11 = mdtblGriddpasadel.Rows[i]["idno"].ToString().Trim();
+                        String strtpasadel_idno;
+                        strtpasadel_idno = mdtblGriddpasadel.Rows[i]["idno"].ToString().Trim();
                         DataTable mdtblGridtpasadel = new System.Data.DataTable();
-                        strRet = Gettpasadel(strid11, ref mdtblGridtpasadel);
+                        strRet = Gettpasadel(strtpasadel_idno, ref mdtblGridtpasadel);
                         if (strRet != "0")
                             return strRet;
                         // A detail row without a matching manual header is skipped, where the
@@ -446,9 +446,9 @@ namespace tsSellUI
             String strRet = "0";
             try
             {
-                String sp1 = null;
-                sp1 = "select idno from dpasadel where dpasadel_billno='" + SqlEscape(strNo) + "'";
-                clsOperationalData.OpenSqlTable(sp1, ref mdtblGriddpasadel, ref strRet, this.CmdData);
+                String strSql = null;
+                strSql = "select idno from dpasadel where dpasadel_billno='" + SqlEscape(strNo) + "'";
+                clsOperationalData.OpenSqlTable(strSql, ref mdtblGriddpasadel, ref strRet, this.CmdData);
                 if (strRet != "0")//"0"为sql语句没有写错误
                     return strRet;
                 return strRet;
@@ -464,9 +464,9 @@ namespace tsSellUI
             String strRet = "0";
             try
             {
-                String sp1 = null;
-                sp1 = "select tpasadel_no,tpasadel_state,tpasadel_voucherno from tpasadel where tpasadel_idno='" + SqlEscape(stridno) + "' and tpasadel_syscreate='false'";
-                clsOperationalData.OpenSqlTable(sp1, ref mdtblGridtpasadel, ref strRet, this.CmdData);
+                String strSql = null;
+                strSql = "select tpasadel_no,tpasadel_state,tpasadel_voucherno from tpasadel where tpasadel_idno='" + SqlEscape(stridno) + "' and tpasadel_syscreate='false'";
+                clsOperationalData.OpenSqlTable(strSql, ref mdtblGridtpasadel, ref strRet, this.CmdData);
                 if (strRet != "0")//"0"为sql语句没有写错误
                     return strRet;
                 return strRet;
@@ -521,9 +521,9 @@ namespace tsSellUI
             String strRet = "0";
             try
             {
-                String sp1 = null;
-                sp1 = "select tpartout_no,tpartout_state from tpartout where tpartout_formno='" + SqlEscape(strNo) + "'";
-                clsOperationalData.OpenSqlTable(sp1, ref mdtblGridtpartout, ref strRet, this.CmdData);
+                String strSql = null;
+                strSql = "select tpartout_no,tpartout_state from tpartout where tpartout_formno='" + SqlEscape(strNo) + "'";
+                clsOperationalData.OpenSqlTable(strSql, ref mdtblGridtpartout, ref strRet, this.CmdData);
                 if (strRet != "0")//"0"为sql语句没有写错误
                     return strRet;
                 return strRet;
@@ -802,10 +802,10 @@ namespace tsSellUI
                     if (strvoucherno == "")
                     {
                         //赋值预收款主表ID为其他表的外键关键字
-                        String strid7;
-                        strid7 = mdtblGridtadcoll.Rows[0]["tadcoll_idno"].ToString().Trim();
+                        String strtadcoll_idno;
+                        strtadcoll_idno = mdtblGridtadcoll.Rows[0]["tadcoll_idno"].ToString().Trim();
                         DataTable mdtblGriddadcoll = new System.Data.DataTable();
-                        strRet = Getdadcoll(strid7, ref mdtblGriddadcoll);
+                        strRet = Getdadcoll(strtadcoll_idno, ref mdtblGriddadcoll);
                         if (strRet != "0")
                             return strRet;
                         // Detail rows mean the advance has already been used, so deleting it would
@@ -814,7 +814,7 @@ namespace tsSellUI
                         {
 
                             bladcoll = false;
-                            strsql_adcoll = "delete from tadcoll where tadcoll_idno='" + SqlEscape(strid7) + "'";
+                            strsql_adcoll = "delete from tadcoll where tadcoll_idno='" + SqlEscape(strtadcoll_idno) + "'";
                             
                         }
                         else
@@ -841,9 +841,9 @@ namespace tsSellUI
             String strRet = "0";
             try
             {
-                String sp1 = null;
-                sp1 = "select tadcoll_idno,tadcoll_no,tadcoll_voucherno from tadcoll where tadcoll_fromno='" + SqlEscape(strNo) + "'";
-                clsOperationalData.OpenSqlTable(sp1, ref mdtblGridtadcoll, ref strRet, this.CmdData);
+                String strSql = null;
+                strSql = "select tadcoll_idno,tadcoll_no,tadcoll_voucherno from tadcoll where tadcoll_fromno='" + SqlEscape(strNo) + "'";
+                clsOperationalData.OpenSqlTable(strSql, ref mdtblGridtadcoll, ref strRet, this.CmdData);
                 if (strRet != "0")//"0"为sql语句没有写错误
                     return strRet;
                 return strRet;
@@ -859,9 +859,9 @@ namespace tsSellUI
             String strRet = "0";
             try
             {
-                String sp1 = null;
-                sp1 = "select seq from dadcoll where idno='" + SqlEscape(stridno) + "'";
-                clsOperationalData.OpenSqlTable(sp1, ref mdtblGriddadcoll, ref strRet, this.CmdData);
+                String strSql = null;
+                strSql = "select seq from dadcoll where idno='" + SqlEscape(stridno) + "'";
+                clsOperationalData.OpenSqlTable(strSql, ref mdtblGriddadcoll, ref strRet, this.CmdData);
                 if (strRet != "0")//"0"为sql语句没有写错误
                     return strRet;
                 return strRet;
@@ -893,10 +893,10 @@ namespace tsSellUI
                     for (i = 0; i < iRowCount; i++)
                     {
                         //赋值应收款子表ID为其他表的外键关键字
-                        String strid8;
-                        strid8 = mdtblGriddpasadel.Rows[i]["idno"].ToString().Trim();
+                        String strtpasadel_idno;
+                        strtpasadel_idno = mdtblGriddpasadel.Rows[i]["idno"].ToString().Trim();
                         DataTable mdtblGridtpasadel = new System.Data.DataTable();
-                        strRet = Gettpasadel2(strid8, ref mdtblGridtpasadel);
+                        strRet = Gettpasadel2(strtpasadel_idno, ref mdtblGridtpasadel);
                         if (strRet != "0")
                             return strRet;
                         if (mdtblGridtpasadel.Rows.Count < 1)
@@ -914,8 +914,8 @@ namespace tsSellUI
                                 String strkey;
                                 // Matches the detail row by idno joined with seq, with seq assumed
                                 // to be 0. For example, an idno of X gives the key "X0".
-                                strkey = strid8 + "0";
-                                strsql_pasadel2 = "delete from tpasadel where tpasadel_idno='" + SqlEscape(strid8) + "';" + "delete from dpasadel where idno+cast(seq as nvarchar) in ('" + SqlEscape(strkey) +"')";
+                                strkey = strtpasadel_idno + "0";
+                                strsql_pasadel2 = "delete from tpasadel where tpasadel_idno='" + SqlEscape(strtpasadel_idno) + "';" + "delete from dpasadel where idno+cast(seq as nvarchar) in ('" + SqlEscape(strkey) +"')";
                             }
                             else
                             {

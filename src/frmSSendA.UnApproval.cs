@@ -62,10 +62,10 @@ namespace tsSellUI
 			double dblQuty=0;
 			try
 			{
-				int intm=0;
-				intm=dgbData.Rows.Count;
+				int intRow=0;
+				intRow=dgbData.Rows.Count;
 
-				for(int i=0;i<intm;i++)
+				for(int i=0;i<intRow;i++)
 				{
                     strStorProdm = dgbData["dsellsend_storage", i].Value.ToString().Trim();
                     strBillTsellsendSno = dgbData["dsellsend_oddnum", i].Value.ToString().Trim();
@@ -192,21 +192,21 @@ namespace tsSellUI
                 string strPasadelsql = "select '此笔数据生成的应收款单 '+tpasadel_no+' 已经产生凭证号,无法进行反审核' as msg from tpasadel where tpasadel_idno in (select idno from dpasadel where seq='0' and dpasadel_billno='" + strSellSendNo + "') and tpasadel_voucherno<>'' and tpasadel_syscreate=1";
                 // Union all keeps every blocking reason, so the user sees all of them in one box.
                 // Each branch yields a single column named msg, which the loop below reads.
-                string str1 = strRsql + " union all " + strplsql + " union all " + poutsql + " union all " + strCollsql + " union all " + strDcollsql + " union all " + strPasadelsql;//组合搜索的条件sql
+                string strSql = strRsql + " union all " + strplsql + " union all " + poutsql + " union all " + strCollsql + " union all " + strDcollsql + " union all " + strPasadelsql;//组合搜索的条件sql
 
-                System.Data.DataTable tdtb = new DataTable();
-                clsOperationalData.OpenSqlTable(str1, ref tdtb, ref strErr, CmdData);
+                System.Data.DataTable dtblMsg = new DataTable();
+                clsOperationalData.OpenSqlTable(strSql, ref dtblMsg, ref strErr, CmdData);
                 if (strErr != "0") return strErr;
-                int tRows = 0;
-                tRows = tdtb.Rows.Count;
+                int intRows = 0;
+                intRows = dtblMsg.Rows.Count;
                 // Any row at all means un-approval is refused. The return value "1" tells the
                 // caller to stop, and "0" means it may go on.
-                if (tRows > 0)
+                if (intRows > 0)
                 {
                     string strMsg = "";
-                    for (int i = 0; i < tRows; i++)
+                    for (int i = 0; i < intRows; i++)
                     {
-                        strMsg = strMsg + "\n" + tdtb.Rows[i]["msg"].ToString().Trim();
+                        strMsg = strMsg + "\n" + dtblMsg.Rows[i]["msg"].ToString().Trim();
                     }
                     clsPublicFun.MessageBoxShow("反审核失败!"+strMsg, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     strErr = "1";
