@@ -573,12 +573,12 @@ namespace tsSellUI
 
                 sqlstr1 = "";
                 sqlstr2 = "";
-                strEr = SettypeToCustomer3(zh,ref  sqlstr1);
+                strEr = UnSettypeToCustomer(zh,ref  sqlstr1);
                 if (strEr != "0") return strEr;
                 sqlstr2 = sqlstr2 + ";" + sqlstr1;
 
                 sqlstr1 = "";
-                strEr = Setdsellplan_order2(ref  sqlstr1);
+                strEr = UnSetdsellplan_order(ref  sqlstr1);
                 if (strEr != "0") return strEr;
                 sqlstr2 = sqlstr2 + ";" + sqlstr1;
 

@@ -78,7 +78,7 @@ namespace tsSellUI
                 objSaveData.AddFieldValue("tadcoll_dorgan", tsSaveData.clsSaveData.tsFieldType.tsString, this.stxtsellsend_branch.Value.ToString());
                 objSaveData.AddFieldValue("tadcoll_syscreate", tsSaveData.clsSaveData.tsFieldType.tsBoolean, true);
                 // Links the advance record to this sales bill. Gettadcoll and the delete in
-                // SettypeToCustomer3 look it up through tadcoll_fromno.
+                // UnSettypeToCustomer look it up through tadcoll_fromno.
                 objSaveData.AddFieldValue("tadcoll_fromno", tsSaveData.clsSaveData.tsFieldType.tsString, this.txttsellsend_no.Text.ToString().Trim());//销售单号
                 objSaveData.AddFieldValue("tadcoll_fromtype", tsSaveData.clsSaveData.tsFieldType.tsDouble, 2);//来源类型:2销售
                 strRet = objSaveData.InsertIntoSaveString("tadcoll", ref strSql);
@@ -535,7 +535,7 @@ namespace tsSellUI
         }
 
         //反审核更改客户欠款
-        private String SettypeToCustomer3(String strNo, ref String strUpdates)
+        private String UnSettypeToCustomer(String strNo, ref String strUpdates)
         {
             string strRet = "0";
             try

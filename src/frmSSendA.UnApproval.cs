@@ -49,7 +49,7 @@ namespace tsSellUI
 			}
 		}
 		
-		public string Setdsellplan_order2(ref string strUpdates)
+		public string UnSetdsellplan_order(ref string strUpdates)
 		{
 			string str_err="0";
 			string strUpdate="";
