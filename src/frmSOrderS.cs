@@ -180,21 +180,21 @@ namespace tsSellUI
                     base.GoList = 0;
                     return pstrRefErr;
                 }
-                clsFormTs ts = new frmSOrderSBrow();
-                base.ShowBrowOpen(ts);
-                string where = ts.Where;
-                if (where.Trim() == "1")
+                clsFormTs frmBrow = new frmSOrderSBrow();
+                base.ShowBrowOpen(frmBrow);
+                string strWhere = frmBrow.Where;
+                if (strWhere.Trim() == "1")
                 {
                     base.Where = "1";
                     return pstrRefErr;
                 }
-                if (where.Trim().Length <= 0)
+                if (strWhere.Trim().Length <= 0)
                 {
                     base.Where = "";
                     return pstrRefErr;
                 }
-                where = " Where " + where;
-                base.Where = where;
+                strWhere = " Where " + strWhere;
+                base.Where = strWhere;
                 return pstrRefErr;
             }
             catch (Exception exception)
@@ -437,22 +437,22 @@ namespace tsSellUI
         /// </summary>
         private string GetListWhere(ref string pstrRefErr, ref string pstrId)
         {
-            string str = "";
+            string strWhere = "";
             string str2 = "";
             try
             {
                 if (pstrId == "A02002020")
                 {
                     str2 = this.txttsellorder_no.Text.ToString();
-                    str = " Where tsellorder_no='" + PublicFun.ReplaceStr(str2) + "'";
+                    strWhere = " Where tsellorder_no='" + PublicFun.ReplaceStr(str2) + "'";
                 }
                 pstrRefErr = "0";
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                pstrRefErr = exception1.Message;
+                pstrRefErr = exception.Message;
             }
-            return str;
+            return strWhere;
         }
 
         /// <summary>
@@ -463,13 +463,13 @@ namespace tsSellUI
         /// </summary>
         private string GetRebate(int intRowG, string strsprice, string strsellpric)
         {
-            string str = "0";
+            string strRefErr = "0";
             try
             {
-                str = this.Getsellpric(intRowG, ref strsellpric);
-                if (str != "0")
+                strRefErr = this.Getsellpric(intRowG, ref strsellpric);
+                if (strRefErr != "0")
                 {
-                    return str;
+                    return strRefErr;
                 }
                 if (strsprice == "")
                 {
@@ -482,7 +482,7 @@ namespace tsSellUI
                     strsellpric = "0";
                 }
                 this.dgbData["dsellorder_rebate", intRowG].Value = Math.Round((double) ((Convert.ToDouble(strsellpric) / Convert.ToDouble(strsprice)) * 100.0), (int) base.AmountPoint);
-                return str;
+                return strRefErr;
             }
             catch (Exception exception)
             {
@@ -497,7 +497,7 @@ namespace tsSellUI
         /// </summary>
         private string GetSellpric(int intRowG, string strsprice, string strrebate)
         {
-            string str = "0";
+            string strRefErr = "0";
             try
             {
                 if (strsprice == "")
@@ -514,7 +514,7 @@ namespace tsSellUI
                     return "1";
                 }
                 this.dgbData["dsellorder_sellpric", intRowG].Value = Math.Round((double) ((Convert.ToDouble(strsprice) * Convert.ToDouble(strrebate)) * 0.01), (int) base.AmountPoint);
-                return str;
+                return strRefErr;
             }
             catch (Exception exception)
             {
@@ -530,15 +530,15 @@ namespace tsSellUI
         /// </summary>
         private string GetTaxrate(int intRowG, string strsellpric, string strnum, string strtaxtot)
         {
-            string str = "0";
+            string strRefErr = "0";
             try
             {
                 // Gettaxtot validates the tax amount and turns "" into "0" before the division,
                 // which is why it must run first.
-                str = this.Gettaxtot(intRowG, ref strtaxtot);
-                if (str != "0")
+                strRefErr = this.Gettaxtot(intRowG, ref strtaxtot);
+                if (strRefErr != "0")
                 {
-                    return str;
+                    return strRefErr;
                 }
                 if (strsellpric == "")
                 {
@@ -566,7 +566,7 @@ namespace tsSellUI
                     return "1";
                 }
                 this.dgbData["dsellorder_taxrate", intRowG].Value = Math.Round((double) (((Convert.ToDouble(strtaxtot) / (Convert.ToDouble(strsellpric) * Convert.ToDouble(strnum))) * 100.0)), (int) base.AmountPoint);
-                return str;
+                return strRefErr;
             }
             catch (Exception exception)
             {
@@ -581,18 +581,18 @@ namespace tsSellUI
         /// </summary>
         private string GetTaxtot(int intRowG, string strsellpric, string strnum, string strtaxrate)
         {
-            string str = "0";
+            string strRefErr = "0";
             try
             {
-                str = this.Getsellpric(intRowG, ref strsellpric);
-                if (str != "0")
+                strRefErr = this.Getsellpric(intRowG, ref strsellpric);
+                if (strRefErr != "0")
                 {
-                    return str;
+                    return strRefErr;
                 }
-                str = this.GetNum(intRowG, ref strnum);
-                if (str != "0")
+                strRefErr = this.GetNum(intRowG, ref strnum);
+                if (strRefErr != "0")
                 {
-                    return str;
+                    return strRefErr;
                 }
                 if (strtaxrate == "")
                 {
@@ -604,7 +604,7 @@ namespace tsSellUI
                     return "1";
                 }
                 this.dgbData["dsellorder_taxtot", intRowG].Value = Math.Round((double) (((Convert.ToDouble(strsellpric) * Convert.ToDouble(strnum)) * Convert.ToDouble(strtaxrate)) * 0.01), (int) base.AmountPoint);
-                return str;
+                return strRefErr;
             }
             catch (Exception exception)
             {
@@ -619,28 +619,28 @@ namespace tsSellUI
         /// </summary>
         private string GetTotal(int intRowG, string strsellpric, string strnum, string strtaxtot)
         {
-            string str = "0";
+            string strRefErr = "0";
             try
             {
-                str = this.Getsellpric(intRowG, ref strsellpric);
-                if (str != "0")
+                strRefErr = this.Getsellpric(intRowG, ref strsellpric);
+                if (strRefErr != "0")
                 {
-                    return str;
+                    return strRefErr;
                 }
-                str = this.GetNum(intRowG, ref strnum);
-                if (str != "0")
+                strRefErr = this.GetNum(intRowG, ref strnum);
+                if (strRefErr != "0")
                 {
-                    return str;
+                    return strRefErr;
                 }
-                str = this.Gettaxtot(intRowG, ref strtaxtot);
-                if (str != "0")
+                strRefErr = this.Gettaxtot(intRowG, ref strtaxtot);
+                if (strRefErr != "0")
                 {
-                    return str;
+                    return strRefErr;
                 }
                 // Rounding happens before the tax amount is added, so the total carries whatever
                 // precision the tax cell already has.
                 this.dgbData["dsellorder_total", intRowG].Value = Math.Round((double) (Convert.ToDouble(strsellpric) * Convert.ToDouble(strnum)), (int) base.AmountPoint) + Convert.ToDouble(strtaxtot);
-                return str;
+                return strRefErr;
             }
             catch (Exception exception)
             {
@@ -670,20 +670,20 @@ namespace tsSellUI
         /// </summary>
         private string Getsellpric(int intRowG, ref string strsellpric)
         {
-            string str = "0";
+            string strRefErr = "0";
             try
             {
                 if (strsellpric == "")
                 {
                     strsellpric = "0";
-                    return str;
+                    return strRefErr;
                 }
                 if (Convert.ToDouble(strsellpric) < 0.0)
                 {
                     this.GetMsg("销售单价值不能小于0，请确认！", "dsellorder_sellpric", intRowG);
                     return "1";
                 }
-                return str;
+                return strRefErr;
             }
             catch (Exception exception)
             {
@@ -697,20 +697,20 @@ namespace tsSellUI
         /// </summary>
         private string GetNum(int intRowG, ref string strnum)
         {
-            string str = "0";
+            string strRefErr = "0";
             try
             {
                 if (strnum == "")
                 {
                     strnum = "0";
-                    return str;
+                    return strRefErr;
                 }
                 if (Convert.ToDouble(strnum) <= 0.0)
                 {
                     this.GetMsg("数量值必须>0，请确认！", "dsellorder_num", intRowG);
                     return "1";
                 }
-                return str;
+                return strRefErr;
             }
             catch (Exception exception)
             {
@@ -2035,7 +2035,7 @@ namespace tsSellUI
             string pstrData = "";
             try
             {
-                string str3 = "";
+                string strScreenSql = "";
                 if (pblnIni)
                 {
                     this.mDbgridOpt.strDateTimeFormat = base.DateFormatString;
@@ -2046,12 +2046,12 @@ namespace tsSellUI
                     this.mDbgridOpt.selectText = this.stxGridSelect;
                     this.mDbgridOpt.GridDateTimePicker = this.dteGridDateTime;
                     this.mDbgridOpt.ColumnsSort = true;
-                    pstrRefErr = base.ScreenCombinSQL(base.FrmID, ref str3, "", "", base.DateFormatString);
+                    pstrRefErr = base.ScreenCombinSQL(base.FrmID, ref strScreenSql, "", "", base.DateFormatString);
                     if (pstrRefErr != "0")
                     {
                         return pstrRefErr;
                     }
-                    this.dgbData.Tag = str3;
+                    this.dgbData.Tag = strScreenSql;
                 }
                 string pstrSql = this.dgbData.Tag + pstrWhere + pstrData;
                 // A new table is created each time, so the rows from the earlier record are never
@@ -2127,8 +2127,8 @@ namespace tsSellUI
             string pstrRefErr = "0";
             try
             {
-                string orderTable = base.UserLogin;
-                string orderNumber = base.OrganNo;
+                string strUserLogin = base.UserLogin;
+                string strOrganNo = base.OrganNo;
                 this.mSaveData.Table = "[tsellorder]";
                 this.mSaveData.AddFields("tsellorder_idno", clsSaveData.tsFieldType.Text, this.txttsellorder_idno, "like", "", "", "", null, 1, 1, "", this.lbltsellorder_idno, "标识", 50, 0, 0);
                 this.mSaveData.AddFields("tsellorder_customer", clsSaveData.tsFieldType.Text, this.stxtsellorder_customer, "like", "customer", "customer_no", "customer_name", null, 1, 1, "", this.lbltsellorder_customer, "客户", 1, 0, 0);
@@ -2149,9 +2149,9 @@ namespace tsSellUI
                 this.mSaveData.AddFields("tsellorder_no", clsSaveData.tsFieldType.Text, this.txttsellorder_no, "like", "", "", "", null, 1, 1, "", this.lbltsellorder_no, "单号", 0x10, 0, 0);
                 this.mSaveData.AddFields("tsellorder_employe", clsSaveData.tsFieldType.Text, this.stxtsellorder_employe, "like", "employe", "employe_no", "employe_name", null, 0, 1, "", this.lbltsellorder_employe, "业务员", 0x11, 0, 0);
                 this.mSaveData.AddFields("tsellorder_depart", clsSaveData.tsFieldType.Text, this.stxtsellorder_depart, "like", "depart", "depart_no", "depart_name", null, 0, 1, "", this.lbltsellorder_depart, "部门", 0x12, 0, 0);
-                this.mSaveData.AddFields("tsellorder_made", clsSaveData.tsFieldType.Text, this.stxtsellorder_made, "like", "employe", "employe_no", "employe_name", null, 1, 0, orderTable, this.lbltsellorder_made, "制单人", 0x13, 0, 0);
+                this.mSaveData.AddFields("tsellorder_made", clsSaveData.tsFieldType.Text, this.stxtsellorder_made, "like", "employe", "employe_no", "employe_name", null, 1, 0, strUserLogin, this.lbltsellorder_made, "制单人", 0x13, 0, 0);
                 this.mSaveData.AddFields("tsellorder_summary", clsSaveData.tsFieldType.Text, this.stxtsellorder_summary, "like", "", "", "", null, 0, 1, "", this.lbltsellorder_summary, "摘要", 20, 0, 0);
-                this.mSaveData.AddFields("tsellorder_branch", clsSaveData.tsFieldType.Text, this.stxtsellorder_branch, "like", "branch", "branch_no", "branch_name", null, 0, 0, orderNumber, this.lbltsellorder_branch, "分支机构", 0x15, 0, 0);
+                this.mSaveData.AddFields("tsellorder_branch", clsSaveData.tsFieldType.Text, this.stxtsellorder_branch, "like", "branch", "branch_no", "branch_name", null, 0, 0, strOrganNo, this.lbltsellorder_branch, "分支机构", 0x15, 0, 0);
                 this.mSaveData.AddFields("tsellorder_text", clsSaveData.tsFieldType.Text, this.txttsellorder_text, "like", "", "", "", null, 0, 1, "", this.lbltsellorder_text, "备注", 0x16, 0, 0);
                 this.mSaveData.ShabbyBln = base.Spacious;
                 this.mSaveData.DateFormatString = base.DateFormatString;
@@ -2174,28 +2174,28 @@ namespace tsSellUI
 
         private string SetSelectText()
         {
-            string str = "";
-            string str2 = "";
-            string str3 = "0";
+            string strWhere = "";
+            string strOrderby = "";
+            string strRefErr = "0";
             try
             {
-                str2 = " order by customer_idno asc ";
-                base.SetSelectParam(this.stxtsellorder_customer, "B01010000", "customer_name", "customer_no", str, str2, false, false, " customer");
-                str2 = " order by employe_no asc ";
-                base.SetSelectParam(this.stxtsellorder_approver, "B02000000", "employe_name", "employe_no", str, str2, false, false, "employe");
-                str2 = " order by transport_no asc ";
-                base.SetSelectParam(this.stxtsellorder_transport, "B04022000", "transport_name", "transport_no", str, str2, false, false, "transport");
-                str2 = " order by digest_no asc ";
-                base.SetSelectParam(this.stxtsellorder_summary, "B01200000", "digest_summary", "digest_no", str, str2, false, false);
-                str2 = " order by depart_no asc ";
-                base.SetSelectParam(this.stxtsellorder_depart, "B04015000", "depart_name", "depart_no", str, str2, false, false, "depart");
-                str2 = " order by employe_no asc ";
-                base.SetSelectParam(this.stxtsellorder_employe, "B02000000", "employe_name", "employe_no", str, str2, false, false, "employe");
-                str2 = " order by employe_no asc ";
-                base.SetSelectParam(this.stxtsellorder_made, "B02000000", "employe_name", "employe_no", str, str2, false, false, "employe");
-                str2 = " order by branch_idno asc ";
-                base.SetSelectParam(this.stxtsellorder_branch, "B05000000", "branch_name", "branch_no", str, str2, false, false, "branch");
-                return str3;
+                strOrderby = " order by customer_idno asc ";
+                base.SetSelectParam(this.stxtsellorder_customer, "B01010000", "customer_name", "customer_no", strWhere, strOrderby, false, false, " customer");
+                strOrderby = " order by employe_no asc ";
+                base.SetSelectParam(this.stxtsellorder_approver, "B02000000", "employe_name", "employe_no", strWhere, strOrderby, false, false, "employe");
+                strOrderby = " order by transport_no asc ";
+                base.SetSelectParam(this.stxtsellorder_transport, "B04022000", "transport_name", "transport_no", strWhere, strOrderby, false, false, "transport");
+                strOrderby = " order by digest_no asc ";
+                base.SetSelectParam(this.stxtsellorder_summary, "B01200000", "digest_summary", "digest_no", strWhere, strOrderby, false, false);
+                strOrderby = " order by depart_no asc ";
+                base.SetSelectParam(this.stxtsellorder_depart, "B04015000", "depart_name", "depart_no", strWhere, strOrderby, false, false, "depart");
+                strOrderby = " order by employe_no asc ";
+                base.SetSelectParam(this.stxtsellorder_employe, "B02000000", "employe_name", "employe_no", strWhere, strOrderby, false, false, "employe");
+                strOrderby = " order by employe_no asc ";
+                base.SetSelectParam(this.stxtsellorder_made, "B02000000", "employe_name", "employe_no", strWhere, strOrderby, false, false, "employe");
+                strOrderby = " order by branch_idno asc ";
+                base.SetSelectParam(this.stxtsellorder_branch, "B05000000", "branch_name", "branch_no", strWhere, strOrderby, false, false, "branch");
+                return strRefErr;
             }
             catch (Exception exception)
             {
@@ -2241,7 +2241,7 @@ namespace tsSellUI
             try
             {
                 DataTable pdtblSelect;
-                string str2;
+                string strRepeat;
                 if (((base.ToolState == tsToolButEnum.AddNew) || (base.ToolState == tsToolButEnum.Changed)) || (base.ToolState == tsToolButEnum.Approval))
                 {
                     // Tag "1" marks rows being added from inside this handler. AddRow can raise
@@ -2255,8 +2255,8 @@ namespace tsSellUI
                     }
                     int gridCurrentRow = this.stxGridSelect.gridCurrentRow;
                     int gridCurrentCol = this.stxGridSelect.gridCurrentCol;
-                    string str = this.dgbData.Columns[gridCurrentCol].Name.ToLower();
-                    if (str == "dsellorder_fittname1")
+                    string strColumn = this.dgbData.Columns[gridCurrentCol].Name.ToLower();
+                    if (strColumn == "dsellorder_fittname1")
                     {
                         if (this.stxGridSelect.Text.Length > 0)
                         {
@@ -2270,12 +2270,12 @@ namespace tsSellUI
                                     int intI = 0;
                                     while (intI < intTotalRow)
                                     {
-                                        string str3 = pdtblSelect.Rows[intI]["fitt_name"].ToString();
-                                        this.stxGridSelect.Text = str3;
+                                        string strFittName = pdtblSelect.Rows[intI]["fitt_name"].ToString();
+                                        this.stxGridSelect.Text = strFittName;
                                         // A part already on another row is refused. The row is
                                         // then blanked to the defaults instead of being filled.
-                                        str2 = base.CheckRepeatValue(this.dgbData, this.mdtblGrid, this.stxGridSelect, gridCurrentRow, str3);
-                                        if (str2 == "0")
+                                        strRepeat = base.CheckRepeatValue(this.dgbData, this.mdtblGrid, this.stxGridSelect, gridCurrentRow, strFittName);
+                                        if (strRepeat == "0")
                                         {
                                             this.dgbData["dsellorder_fittname1", gridCurrentRow].Value = pdtblSelect.Rows[intI]["fitt_name"].ToString();
                                             this.dgbData["dsellorder_fittname", gridCurrentRow].Value = pdtblSelect.Rows[intI]["fitt_no"].ToString();
@@ -2319,7 +2319,7 @@ namespace tsSellUI
                                         }
                                         else
                                         {
-                                            PublicFun.MessageBoxShow("所选配件[" + str3 + "]重复，请确认！", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                            PublicFun.MessageBoxShow("所选配件[" + strFittName + "]重复，请确认！", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                             this.dgbData["dsellorder_fittname1", gridCurrentRow].Value = "";
                                             this.dgbData["dsellorder_fittname", gridCurrentRow].Value = "";
                                             this.dgbData["dsellorder_fittcode", gridCurrentRow].Value = "";
@@ -2441,8 +2441,8 @@ namespace tsSellUI
                     if (((base.ToolState == tsToolButEnum.AddNew) || (base.ToolState == tsToolButEnum.Changed)) || (base.ToolState == tsToolButEnum.Approval))
                     {
                         int index = this.dgbData.CurrentRow.Index;
-                        int x = this.dgbData.CurrentCellAddress.X;
-                        string str = this.dgbData.Columns[x].Name;
+                        int intCol = this.dgbData.CurrentCellAddress.X;
+                        string strColumn = this.dgbData.Columns[intCol].Name;
                         // Reset every calculated cell to black before recalculating, because
                         // GetMsg turns a rejected cell red and nothing else clears that colour.
                         this.dgbData["dsellorder_rebate", index].Style.ForeColor = Color.Black;
@@ -2462,7 +2462,7 @@ namespace tsSellUI
                         // Each edited column drives the others in a fixed order, price, then tax
                         // amount, then line total. Each step re-reads the cell the step before
                         // wrote, because the local strings still hold the old values.
-                        switch (str.ToLower())
+                        switch (strColumn.ToLower())
                         {
                             // A rebate edit reprices the line. For example, an original price of
                             // 80 at 90% gives 72.00 as the selling price.
@@ -2531,20 +2531,20 @@ namespace tsSellUI
         /// </summary>
         private string Gettaxtot(int intRowG, ref string strtaxtot)
         {
-            string str = "0";
+            string strRefErr = "0";
             try
             {
                 if (strtaxtot == "")
                 {
                     strtaxtot = "0";
-                    return str;
+                    return strRefErr;
                 }
                 if (Convert.ToDouble(strtaxtot) < 0.0)
                 {
                     this.GetMsg("税额值不能小于0，请确认！", "dsellorder_taxtot", intRowG);
                     return "1";
                 }
-                return str;
+                return strRefErr;
             }
             catch (Exception exception)
             {
@@ -2689,20 +2689,20 @@ namespace tsSellUI
         {
             try
             {
-                clsFormTs ts = new frmOrderToPlanBrow();
-                base.ShowBrowOpen(ts);
-                if (ts.Where != "1")
+                clsFormTs frmBrow = new frmOrderToPlanBrow();
+                base.ShowBrowOpen(frmBrow);
+                if (frmBrow.Where != "1")
                 {
                     // A browse result of "1" means the dialog was left without a filter, so
                     // nothing is loaded.
-                    string pstrWhere = " where" + ts.Where;
+                    string pstrWhere = " where" + frmBrow.Where;
                     string pstrStr = "选择销售计划";
-                    string str3 = base.ShowSelectSinMult("A02001030_S", "A02001010_S", pstrWhere, pstrStr);
-                    if (str3.Trim().Length > 0)
+                    string strIdSeq = base.ShowSelectSinMult("A02001030_S", "A02001010_S", pstrWhere, pstrStr);
+                    if (strIdSeq.Trim().Length > 0)
                     {
-                        // Plan lines are matched by idno joined with seq as text. str3 must
+                        // Plan lines are matched by idno joined with seq as text. strIdSeq must
                         // already be a parenthesised IN list.
-                        pstrWhere = " where idno+cast(seq as nvarchar) in " + str3;
+                        pstrWhere = " where idno+cast(seq as nvarchar) in " + strIdSeq;
                         string strRefErr = this.SetGridDataValue2(pstrWhere);
                         if (strRefErr != "0")
                         {
@@ -2746,9 +2746,9 @@ namespace tsSellUI
                     string strRefErr = "0";
                     string strCustomerNo = this.stxtsellorder_customer.Value;
                     string strCustomerName = this.stxtsellorder_customer.Text;
-                    string strNo = this.dgbData["dsellorder_fittname", this.dgbData.CurrentRow.Index].Value.ToString();
-                    string strName = this.dgbData["dsellorder_fittname1", this.dgbData.CurrentRow.Index].Value.ToString();
-                    strRefErr = clsHistoricalPrice.ShowHistoricalPrice(strCustomerNo, strCustomerName, strNo, strName, 1);
+                    string strPartNo = this.dgbData["dsellorder_fittname", this.dgbData.CurrentRow.Index].Value.ToString();
+                    string strPartName = this.dgbData["dsellorder_fittname1", this.dgbData.CurrentRow.Index].Value.ToString();
+                    strRefErr = clsHistoricalPrice.ShowHistoricalPrice(strCustomerNo, strCustomerName, strPartNo, strPartName, 1);
                     if (strRefErr != "0")
                     {
                         PublicFun.MessageBoxShow(strRefErr, MessageBoxButtons.OK, MessageBoxIcon.Hand);
