@@ -443,7 +443,7 @@ namespace tsSellUI
             {
                 if (pstrId == "A02002020")
                 {
-                    str2 = this.txttsellorder_no.Text.ToString();
+                    str2 = this.txttsellorder_no.Text;
                     strWhere = " Where tsellorder_no='" + PublicFun.ReplaceStr(str2) + "'";
                 }
                 pstrRefErr = "0";
@@ -481,7 +481,7 @@ namespace tsSellUI
                     strsprice = "1";
                     strsellpric = "0";
                 }
-                this.dgbData["dsellorder_rebate", intRowG].Value = Math.Round((double) ((Convert.ToDouble(strsellpric) / Convert.ToDouble(strsprice)) * 100.0), (int) base.AmountPoint);
+                this.dgbData["dsellorder_rebate", intRowG].Value = Math.Round((Convert.ToDouble(strsellpric) / Convert.ToDouble(strsprice)) * 100.0, base.AmountPoint);
                 return strRefErr;
             }
             catch (Exception exception)
@@ -513,7 +513,7 @@ namespace tsSellUI
                     this.GetMsg("折扣%值不能小于0，请确认！", "dsellorder_rebate", intRowG);
                     return "1";
                 }
-                this.dgbData["dsellorder_sellpric", intRowG].Value = Math.Round((double) ((Convert.ToDouble(strsprice) * Convert.ToDouble(strrebate)) * 0.01), (int) base.AmountPoint);
+                this.dgbData["dsellorder_sellpric", intRowG].Value = Math.Round((Convert.ToDouble(strsprice) * Convert.ToDouble(strrebate)) * 0.01, base.AmountPoint);
                 return strRefErr;
             }
             catch (Exception exception)
@@ -565,7 +565,7 @@ namespace tsSellUI
                     this.GetMsg("数量值必须>0，请确认！", "dsellorder_num", intRowG);
                     return "1";
                 }
-                this.dgbData["dsellorder_taxrate", intRowG].Value = Math.Round((double) (((Convert.ToDouble(strtaxtot) / (Convert.ToDouble(strsellpric) * Convert.ToDouble(strnum))) * 100.0)), (int) base.AmountPoint);
+                this.dgbData["dsellorder_taxrate", intRowG].Value = Math.Round((Convert.ToDouble(strtaxtot) / (Convert.ToDouble(strsellpric) * Convert.ToDouble(strnum))) * 100.0, base.AmountPoint);
                 return strRefErr;
             }
             catch (Exception exception)
@@ -603,7 +603,7 @@ namespace tsSellUI
                     this.GetMsg("税率%值不能小于0，请确认！", "dsellorder_taxrate", intRowG);
                     return "1";
                 }
-                this.dgbData["dsellorder_taxtot", intRowG].Value = Math.Round((double) (((Convert.ToDouble(strsellpric) * Convert.ToDouble(strnum)) * Convert.ToDouble(strtaxrate)) * 0.01), (int) base.AmountPoint);
+                this.dgbData["dsellorder_taxtot", intRowG].Value = Math.Round(((Convert.ToDouble(strsellpric) * Convert.ToDouble(strnum)) * Convert.ToDouble(strtaxrate)) * 0.01, base.AmountPoint);
                 return strRefErr;
             }
             catch (Exception exception)
@@ -639,7 +639,7 @@ namespace tsSellUI
                 }
                 // Rounding happens before the tax amount is added, so the total carries whatever
                 // precision the tax cell already has.
-                this.dgbData["dsellorder_total", intRowG].Value = Math.Round((double) (Convert.ToDouble(strsellpric) * Convert.ToDouble(strnum)), (int) base.AmountPoint) + Convert.ToDouble(strtaxtot);
+                this.dgbData["dsellorder_total", intRowG].Value = Math.Round(Convert.ToDouble(strsellpric) * Convert.ToDouble(strnum), base.AmountPoint) + Convert.ToDouble(strtaxtot);
                 return strRefErr;
             }
             catch (Exception exception)
@@ -1760,7 +1760,7 @@ namespace tsSellUI
             string pstrRefErr = "0";
             try
             {
-                string pstrContent = string.Concat(new object[] { "销售订单单号：", this.txttsellorder_no.Text, "已作废，请确认！" });
+                string pstrContent = "销售订单单号：" + this.txttsellorder_no.Text + "已作废，请确认！";
                 pstrRefErr = base.SendInfRoecord(base.UserLogin, this.stxtsellorder_made.Value, "销售订单作废", pstrContent, DateTime.Now, base.CmdData);
                 if (pstrRefErr != "0")
                 {
