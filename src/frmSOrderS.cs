@@ -438,13 +438,11 @@ namespace tsSellUI
         private string GetListWhere(ref string pstrRefErr, ref string pstrId)
         {
             string strWhere = "";
-            string str2 = "";
             try
             {
                 if (pstrId == "A02002020")
                 {
-                    str2 = this.txttsellorder_no.Text;
-                    strWhere = " Where tsellorder_no='" + PublicFun.ReplaceStr(str2) + "'";
+                    strWhere = " Where tsellorder_no='" + PublicFun.ReplaceStr(this.txttsellorder_no.Text) + "'";
                 }
                 pstrRefErr = "0";
             }
@@ -2032,7 +2030,6 @@ namespace tsSellUI
         private string SetGridDataValue(bool pblnIni, string pstrWhere)
         {
             string pstrRefErr = "0";
-            string pstrData = "";
             try
             {
                 string strScreenSql = "";
@@ -2053,7 +2050,7 @@ namespace tsSellUI
                     }
                     this.dgbData.Tag = strScreenSql;
                 }
-                string pstrSql = this.dgbData.Tag + pstrWhere + pstrData;
+                string pstrSql = this.dgbData.Tag + pstrWhere;
                 // A new table is created each time, so the rows from the earlier record are never
                 // merged into the next one.
                 this.mdtblGrid = new DataTable();
@@ -2083,7 +2080,6 @@ namespace tsSellUI
         private string SetGridDataValue2(string pstrWhere)
         {
             string pstrRefErr = "0";
-            string pstrData = "";
             try
             {
                 string pstrSql = "";
@@ -2092,7 +2088,7 @@ namespace tsSellUI
                 {
                     return pstrRefErr;
                 }
-                pstrSql = pstrSql + pstrWhere + pstrData;
+                pstrSql = pstrSql + pstrWhere;
                 DataTable dtblData = new DataTable();
                 clsOperationalData.OpenSqlTable(pstrSql, ref dtblData, ref pstrRefErr, 0);
                 if (pstrRefErr != "0")
@@ -2260,7 +2256,6 @@ namespace tsSellUI
                     {
                         if (this.stxGridSelect.Text.Length > 0)
                         {
-                            pdtblSelect = new DataTable();
                             pdtblSelect = this.stxGridSelect.DtblDataSelect;
                             if (pdtblSelect != null)
                             {
@@ -2591,13 +2586,11 @@ namespace tsSellUI
             {
                 if (((base.ToolState == tsToolButEnum.AddNew) || (base.ToolState == tsToolButEnum.Changed)) || (base.ToolState == tsToolButEnum.Approval))
                 {
-                    int count = this.dgbData.SelectedRows.Count;
-                    if (count > 0)
+                    if (this.dgbData.SelectedRows.Count > 0)
                     {
                         // Only the first selected row is deleted, even when several rows are
                         // selected.
-                        DataGridViewRow row = this.dgbData.SelectedRows[0];
-                        this.mDbgridOpt.DeleteOnRows(ref pstrRefErr, row);
+                        this.mDbgridOpt.DeleteOnRows(ref pstrRefErr, this.dgbData.SelectedRows[0]);
                     }
                 }
             }
@@ -2696,8 +2689,7 @@ namespace tsSellUI
                     // A browse result of "1" means the dialog was left without a filter, so
                     // nothing is loaded.
                     string pstrWhere = " where" + frmBrow.Where;
-                    string pstrStr = "选择销售计划";
-                    string strIdSeq = base.ShowSelectSinMult("A02001030_S", "A02001010_S", pstrWhere, pstrStr);
+                    string strIdSeq = base.ShowSelectSinMult("A02001030_S", "A02001010_S", pstrWhere, "选择销售计划");
                     if (strIdSeq.Trim().Length > 0)
                     {
                         // Plan lines are matched by idno joined with seq as text. strIdSeq must
