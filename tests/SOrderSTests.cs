@@ -124,7 +124,7 @@ namespace tsSell.Tests
             return Math.Round(Convert.ToDecimal(Grid(pfrm)[pstrCol, pintRow].Value), 2);
         }
 
-        // Job 1 (open from the menu, GoList 0): empty, locked, lists loaded, number box locked (automatic numbering).
+        // Opened from the menu (GoList 0): empty, locked, lists loaded, number box locked (automatic numbering).
         [Fact]
         public void OpenFromMenuStartsEmptyAndLocked()
         {
@@ -145,7 +145,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 2 (opened from a list with a condition): the order and its lines are shown, in state 0 edit and void are open.
+        // Opened from a list with a condition: the order and its lines are shown, in state 0 edit and void are open.
         [Fact]
         public void OpenFromListShowsOrderAndLines()
         {
@@ -161,7 +161,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 3 (add): new id and number (automatic: SO + date + counter, locked for this user), defaults maker = user,
+        // Add: new id and number (automatic: SO + date + counter, locked for this user), defaults maker = user,
         // branch = organisation, date = today, state 0; the grid empty and open, the row buttons on.
         [Fact]
         public void AddStartsNewOrderWithDefaults()
@@ -185,7 +185,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 24 (part picker in the grid): three parts picked at once fill three rows (list price, rebate 100,
+        // Part picker in the grid: three parts picked at once fill three rows (list price, rebate 100,
         // quantity 1, no tax); a part already on another row is refused and its row left blank.
         [Fact]
         public void PartPickerFillsRowsAndRefusesARepeat()
@@ -208,8 +208,9 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 8 (save) with jobs 21 and 25 on the way: a new order (customer picked, settlement chosen, two parts
-        // picked, a quantity typed) is written to tsellorder and dsellorder in one go; the form is then idle on it.
+        // Save, with the customer picker and a line calculation on the way: a new order (customer picked, settlement
+        // chosen, two parts picked, a quantity typed) is written to tsellorder and dsellorder in one go; the form is then
+        // idle on it.
         [Fact]
         public void SaveWritesHeaderAndLines()
         {
@@ -237,7 +238,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 4 (change): an order in state 0 is changed and saved (a quantity); an approved order cannot be changed.
+        // Change: an order in state 0 is changed and saved (a quantity); an approved order cannot be changed.
         [Fact]
         public void ChangeSavesEditedLines()
         {
@@ -258,7 +259,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 5 (delete): the button is hidden in the designer, so neither a click nor F4 reaches it; through the
+        // Delete: the button is hidden in the designer, so neither a click nor F4 reaches it; through the
         // dispatcher (tag c) the order's lines and header go in one transaction and the next order is shown.
         [Fact]
         public void DeleteHiddenButRemovesOrderAndShowsNext()
@@ -278,7 +279,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 6 (browse): the filter dialog frmSOrderSBrow gives the condition (order number), the order and its
+        // Browse: the filter dialog frmSOrderSBrow gives the condition (order number), the order and its
         // lines are shown; leaving the dialog keeps the order on screen.
         [Fact]
         public void BrowseThroughDialog()
@@ -305,7 +306,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 7 (print): the report preview of the order opens (the report stand-in) and closes.
+        // Print: the report preview of the order opens (the report stand-in) and closes.
         [Fact]
         public void PrintShowsPreview()
         {
@@ -320,7 +321,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 9 (cancel): changes to lines and header are dropped, the saved lines come back locked.
+        // Cancel: changes to lines and header are dropped, the saved lines come back locked.
         [Fact]
         public void CancelDropsChanges()
         {
@@ -341,7 +342,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 10 (void): the order gets state 3 and its maker a message "销售订单作废"; a void order cannot be changed
+        // Void: the order gets state 3 and its maker a message "销售订单作废"; a void order cannot be changed
         // or voided again, and an approved order cannot be voided.
         [Fact]
         public void VoidSetsStateAndTellsTheMaker()
@@ -365,7 +366,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 13 (leave): while changing, leaving asks first; No keeps the form, Yes closes it without saving.
+        // Leave: while changing, leaving asks first; No keeps the form, Yes closes it without saving.
         [Fact]
         public void LeaveAsksWhileChanging()
         {
@@ -383,7 +384,7 @@ namespace tsSell.Tests
             Assert.Equal("P001:1:18.5", Lines(strNo));
         }
 
-        // Job 14 (first/previous/next/last): each move shows that order with its own lines.
+        // First/previous/next/last: each move shows that order with its own lines.
         [Fact]
         public void NavigationShowsEachOrderWithItsLines()
         {
@@ -403,7 +404,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Jobs 15-17 (insert below, append, delete the selected line): the inserted and appended rows take picked
+        // Insert below, append, delete the selected line: the inserted and appended rows take picked
         // parts; the deleted line is gone from dsellorder after the save, the lines renumbered in grid order.
         [Fact]
         public void RowButtonsInsertAppendAndDeleteLines()
@@ -430,7 +431,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 18 (import plan lines): plans filtered in frmOrderToPlanBrow (approved only), two lines of approved plan
+        // Import plan lines: plans filtered in frmOrderToPlanBrow (approved only), two lines of approved plan
         // SP202612010003 ticked in the plan picker; they join the grid (plan number kept, quantity still open) and are
         // saved with the order. The plan is only read.
         [Fact]
@@ -483,7 +484,7 @@ namespace tsSell.Tests
             return string.Join(" ", FormDriver.Query(pstrSql, "@id", pstrId).Rows.Cast<DataRow>().Select(r => string.Join(":", r.ItemArray)));
         }
 
-        // Job 19 (price history): the customer's earlier orders of the current line's part, newest first, void
+        // Price history: the customer's earlier orders of the current line's part, newest first, void
         // orders left out.
         [Fact]
         public void PriceHistoryListsEarlierOrdersNewestFirst()
@@ -510,7 +511,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 20 (related functions): 销售订单审核 (A02002020, another module) lists this order (plain list stand-in);
+        // Related functions: 销售订单审核 (A02002020, another module) lists this order (plain list stand-in);
         // leaving it ("1") changes nothing. A void order has the combo off.
         [Fact]
         public void FunctionComboListsThisOrder()
@@ -537,7 +538,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 22 (salesperson): picking a salesperson fills in the department (name shown, code saved).
+        // Salesperson: picking a salesperson fills in the department (name shown, code saved).
         [Fact]
         public void SalespersonFillsDepartment()
         {
@@ -550,7 +551,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 23 (transport, summary pickers): transport keeps its code, the summary the picked text itself.
+        // Transport and summary pickers: transport keeps its code, the summary the picked text itself.
         [Fact]
         public void SummaryKeepsPickedText()
         {
@@ -566,7 +567,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 26 (resize): the title and the state labels are centred, the grid takes the form's width.
+        // Resize: the title and the state labels are centred, the grid takes the form's width.
         [Fact]
         public void ResizeCentresTitleAndStretchesGrid()
         {
@@ -580,7 +581,7 @@ namespace tsSell.Tests
             }
         }
 
-        // Job 25 and the line calculations: rebate → price, quantity/tax rate → tax amount, tax amount → tax rate,
+        // Line calculations: rebate → price, quantity/tax rate → tax amount, tax amount → tax rate,
         // price → rebate, each then the total = round(price × quantity) + tax amount, rounded to AmountPoint (2);
         // a zero list price gives rebate 0 instead of a division by zero. The saved line holds the figures.
         [Fact]
