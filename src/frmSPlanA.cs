@@ -689,10 +689,10 @@ namespace tsSellUI
                 string strErr = "0";
                 // The approval fields are saved before they are cleared, so they can be put back
                 // if the base withdrawal fails.
-                string td_em = this.stxtsellplan_approve.Text;
-                string td_ey = this.stxtsellplan_approve.Value;
-                DateTime tdt_pd = this.dtetsellplan_time.Value;
-                int indext = this.cbotsellplan_state.SelectedIndex;
+                string strApproveText = this.stxtsellplan_approve.Text;
+                string strApproveValue = this.stxtsellplan_approve.Value;
+                DateTime dtApproveTime = this.dtetsellplan_time.Value;
+                int intIndex = this.cbotsellplan_state.SelectedIndex;
                 //显示空
                 this.cbotsellplan_state.SelectedIndex = 0;
                 this.stxtsellplan_approve.Text = "";
@@ -704,11 +704,11 @@ namespace tsSellUI
                 // still-approved record.
                 if (strErr != "0")
                 {//点击不成功值返回
-                    this.stxtsellplan_approve.Text = td_em;
-                    this.stxtsellplan_approve.Value = td_ey;
+                    this.stxtsellplan_approve.Text = strApproveText;
+                    this.stxtsellplan_approve.Value = strApproveValue;
                     this.dtetsellplan_time.Checked = true;
-                    this.dtetsellplan_time.Value = tdt_pd;
-                    this.cbotsellplan_state.SelectedIndex = indext;
+                    this.dtetsellplan_time.Value = dtApproveTime;
+                    this.cbotsellplan_state.SelectedIndex = intIndex;
                 }
                 return strErr;
             }
