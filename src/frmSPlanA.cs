@@ -921,43 +921,43 @@ namespace tsSellUI
         /// <returns>> 出错返回非“0”字符串</returns>
         private string SetCoboBoxIni()
         {
-            // strErr holds each lookup SQL in turn. The method returns "0" explicitly, because the
-            // variable no longer holds a status.
-            string strErr = "";
+            // strSql holds each lookup SQL in turn. The method returns "0" explicitly, because no
+            // variable here holds a status.
+            string strSql = "";
             try
             {
                 // The items come from the code table in code_seq order. The state handlers rely on
                 // their positions: index 0 is initial, 1 is approved and 2 is void.
-                strErr = "Select code_seq,code_value1 from code where code_id='plan_state' ";
-                clsMultiColumnComboBox clMultiComb16 = new clsMultiColumnComboBox();
+                strSql = "Select code_seq,code_value1 from code where code_id='plan_state' ";
+                clsMultiColumnComboBox clMultiCombState = new clsMultiColumnComboBox();
                 //设置多列综合查询下拉列表框参数
-                clMultiComb16.GetMultiColumnComboBoxDataSource(strErr, "code_value1", "code_value1", "code_seq", ref this.cbotsellplan_state, this.lbltsellplan_state.Text);
+                clMultiCombState.GetMultiColumnComboBoxDataSource(strSql, "code_value1", "code_value1", "code_seq", ref this.cbotsellplan_state, this.lbltsellplan_state.Text);
                 // Each box starts blank with SelectedIndex -1. StateShow then disables approve,
                 // void and withdraw until a plan is loaded.
                 this.cbotsellplan_state.Text = "";
                 this.cbotsellplan_state.SelectedIndex = -1;
                 //*****计划类型
-                strErr = "Select code_seq,code_value1 from code where code_id='plan_type' ";
-                clsMultiColumnComboBox clMultiComb20 = new clsMultiColumnComboBox();
+                strSql = "Select code_seq,code_value1 from code where code_id='plan_type' ";
+                clsMultiColumnComboBox clMultiCombType = new clsMultiColumnComboBox();
                 //设置多列综合查询下拉列表框参数
-                clMultiComb20.GetMultiColumnComboBoxDataSource(strErr, "code_value1", "code_value1", "code_seq", ref this.cbotsellplan_type, this.lbltsellplan_type.Text);
+                clMultiCombType.GetMultiColumnComboBoxDataSource(strSql, "code_value1", "code_value1", "code_seq", ref this.cbotsellplan_type, this.lbltsellplan_type.Text);
                 this.cbotsellplan_type.Text = "";
                 this.cbotsellplan_type.SelectedIndex = -1;
 
                 //*****计划区间
-                strErr = "Select code_seq,code_value1 from code where code_id='plan_between' ";
-                clsMultiColumnComboBox clMultiComb21 = new clsMultiColumnComboBox();
+                strSql = "Select code_seq,code_value1 from code where code_id='plan_between' ";
+                clsMultiColumnComboBox clMultiCombRegion = new clsMultiColumnComboBox();
                 //设置多列综合查询下拉列表框参数
-                clMultiComb21.GetMultiColumnComboBoxDataSource(strErr, "code_value1", "code_value1", "code_seq", ref this.cbotsellplan_region, this.lbltsellplan_region.Text);
+                clMultiCombRegion.GetMultiColumnComboBoxDataSource(strSql, "code_value1", "code_value1", "code_seq", ref this.cbotsellplan_region, this.lbltsellplan_region.Text);
                 this.cbotsellplan_region.Text = "";
                 this.cbotsellplan_region.SelectedIndex = -1;
 
 
                 //*****计划年度
-                strErr = "Select code_seq,code_value1 from code where code_id='plan_year' ";
-                clsMultiColumnComboBox clMultiComb22 = new clsMultiColumnComboBox();
+                strSql = "Select code_seq,code_value1 from code where code_id='plan_year' ";
+                clsMultiColumnComboBox clMultiCombYear = new clsMultiColumnComboBox();
                 //设置多列综合查询下拉列表框参数
-                clMultiComb22.GetMultiColumnComboBoxDataSource(strErr, "code_value1", "code_value1", "code_value1", ref this.cbotsellplan_year, this.lbltsellplan_year.Text);
+                clMultiCombYear.GetMultiColumnComboBoxDataSource(strSql, "code_value1", "code_value1", "code_value1", ref this.cbotsellplan_year, this.lbltsellplan_year.Text);
                 this.cbotsellplan_year.Text = "";
                 this.cbotsellplan_year.SelectedIndex = -1;
 
