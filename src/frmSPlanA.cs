@@ -1559,16 +1559,16 @@ namespace tsSellUI
                 // A single query does both checks. UNION ALL gives one message row for each
                 // blocking sales or purchase order.
                 string strNo = SqlValue(this.txttsellplan_no.Text.Trim());
-                string strtsellplan = "select '此笔数据被销售订单 '+tsellorder_no+' 引用!先将该销售订单作废后,才能反审核' as msg " 
+                string strtsellorder = "select '此笔数据被销售订单 '+tsellorder_no+' 引用!先将该销售订单作废后,才能反审核' as msg " 
                       + " from tsellorder where tsellorder_idno in (select idno from dsellorder where dsellorder_number='" + strNo + "') and tsellorder_state<>3";
                 string strtpurchorder = "select '此笔数据被采购订单 '+tpurchorder_no+' 引用!先将该采购订单作废后,才能反审核' as msg "
                     + " from tpurchorder where tpurchorder_idno in (select idno from dpurchorder where dpurchorder_quoteno='" + strNo + "') and tpurchorder_state<>3";
-                string strsql = strtsellplan + " union all " + strtpurchorder;
-                DataTable dtblinstock = new DataTable();
-                clsOperationalData.OpenSqlTable(strsql, ref dtblinstock, ref strErr, this.CmdData);
+                string strsql = strtsellorder + " union all " + strtpurchorder;
+                DataTable dtblmsg = new DataTable();
+                clsOperationalData.OpenSqlTable(strsql, ref dtblmsg, ref strErr, this.CmdData);
                 if (strErr != "0") return strErr;
                 int intr = 0;
-                intr = dtblinstock.Rows.Count;
+                intr = dtblmsg.Rows.Count;
                 // Every blocking order is listed on its own line. For example, two open orders
                 // produce "反审核失败!" followed by two message lines.
                 if (intr > 0)
@@ -1576,7 +1576,7 @@ namespace tsSellUI
                     string strmsg = "";
                     for (int r = 0; r < intr; r++)
                     {
-                        strmsg = strmsg + "\n" + dtblinstock.Rows[r]["msg"].ToString().Trim();
+                        strmsg = strmsg + "\n" + dtblmsg.Rows[r]["msg"].ToString().Trim();
                     }
 
                     clsPublicFun.MessageBoxShow("反审核失败!" + strmsg, MessageBoxButtons.OK, MessageBoxIcon.Warning);
