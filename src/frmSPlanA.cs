@@ -1080,11 +1080,11 @@ namespace tsSellUI
             {
 
                 //询问用户是否继续退出否则进行其它操作
-                DialogResult intx = clsPublicFun.MessageBoxShow("资料暂未保存，你是否决定放弃!",
+                DialogResult dlgResult = clsPublicFun.MessageBoxShow("资料暂未保存，你是否决定放弃!",
                      System.Windows.Forms.MessageBoxButtons.YesNo,
                      System.Windows.Forms.MessageBoxIcon.Asterisk,
                      System.Windows.Forms.MessageBoxDefaultButton.Button2);
-                if (intx == DialogResult.Yes)
+                if (dlgResult == DialogResult.Yes)
                 {
                     e.Cancel = false;
                     this.Dispose();
@@ -1243,9 +1243,9 @@ namespace tsSellUI
                 // When a salesperson is picked, their department name and number are copied in
                 // from the selected row. Any lookup error is ignored and the department is left as
                 // it was.
-                int inti = this.stxtsellplan_employe.CurrentRowIndex;
-                this.stxtsellplan_depart.Text = this.stxtsellplan_employe.DtblData.Rows[inti]["employe_dept"].ToString();
-                this.stxtsellplan_depart.Value = this.stxtsellplan_employe.DtblData.Rows[inti]["employe_deptNo"].ToString();
+                int intRow = this.stxtsellplan_employe.CurrentRowIndex;
+                this.stxtsellplan_depart.Text = this.stxtsellplan_employe.DtblData.Rows[intRow]["employe_dept"].ToString();
+                this.stxtsellplan_depart.Value = this.stxtsellplan_employe.DtblData.Rows[intRow]["employe_deptNo"].ToString();
             }
             catch
             {
