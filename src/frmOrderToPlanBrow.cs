@@ -45,7 +45,7 @@ namespace tsSellUI
             {
                 // Only toolbar items with a Tag are dispatched; the Tag letter selects the action
                 // in the base form.
-                tlsTsItemClicked((ToolStrip)(((ToolStrip)sender)), e.ClickedItem.Tag.ToString());
+                tlsTsItemClicked((ToolStrip)sender, e.ClickedItem.Tag.ToString());
             }
         }
         #endregion

@@ -95,12 +95,12 @@ namespace tsSellUI
                 mSaveData.Table = "[tsellret]";
 
                 mSaveData.AddFields("tsellret_no", clsSaveData.tsFieldType.tsNormal, stxtsellret_no,
-                  "like", "", "", "", null, 0, 1, (object)"", lbltsellret_no, "单号", 0, 0, 0);
+                  "like", "", "", "", null, 0, 1, "", lbltsellret_no, "单号", 0, 0, 0);
 
                 // A default of -1 stands for "no selection". It agrees with SelectedIndex = -1 set
                 // in SetCoboBoxIni.
                 mSaveData.AddFields("tsellret_state", clsSaveData.tsFieldType.tsSelect, cbotsellret_state, 
-                     "=", "", "", "", null, 0, 1, (object)(-1), lbltsellret_state, "状态", 1, 0, 0);
+                     "=", "", "", "", null, 0, 1, -1, lbltsellret_state, "状态", 1, 0, 0);
 
                 // The date field is registered twice, with >= here and <= next, to form an
                 // inclusive range. Removing either entry leaves that side of the range open.
@@ -120,25 +120,25 @@ namespace tsSellUI
                 // The extra arguments name the lookup table and its number and name columns. The
                 // typed value is matched with like against tsellret_ctno.
                 mSaveData.AddFields("tsellret_ctno", clsSaveData.tsFieldType.tsNormal, stxtsellret_ctno,
-                     "like", "customer", "customer_no", "customer_name", null, 0, 1, (object)"", lbltsellret_ctno, "客户", 6, 0, 0);
+                     "like", "customer", "customer_no", "customer_name", null, 0, 1, "", lbltsellret_ctno, "客户", 6, 0, 0);
 
                 mSaveData.AddFields("tsellret_type", clsSaveData.tsFieldType.tsSelect, cbotsellret_type,
-                     "=", "", "", "", null, 0, 1, (object)(-1), lbltsellret_type, "退款类型", 7, 0, 0);
+                     "=", "", "", "", null, 0, 1, -1, lbltsellret_type, "退款类型", 7, 0, 0);
 
                 mSaveData.AddFields("tsellret_approve", clsSaveData.tsFieldType.tsNormal, stxtsellret_approve,
-                     "like", "employe", "employe_no", "employe_name", null, 0, 1, (object)"", lbltsellret_approve, "审核人", 8, 0, 0);
+                     "like", "employe", "employe_no", "employe_name", null, 0, 1, "", lbltsellret_approve, "审核人", 8, 0, 0);
 
                 mSaveData.AddFields("tsellret_made", clsSaveData.tsFieldType.tsNormal, stxtsellret_made,
-                     "like", "employe", "employe_no", "employe_name", null, 0, 1, (object)"", lbltsellret_made, "制单人", 9, 0, 0);
+                     "like", "employe", "employe_no", "employe_name", null, 0, 1, "", lbltsellret_made, "制单人", 9, 0, 0);
 
                 mSaveData.AddFields("tsellret_employe", clsSaveData.tsFieldType.tsNormal, stxtsellret_employe,
-                     "like", "employe", "employe_no", "employe_name", null, 0, 1, (object)"", lbltsellret_employe, "业务员", 10, 0, 0);
+                     "like", "employe", "employe_no", "employe_name", null, 0, 1, "", lbltsellret_employe, "业务员", 10, 0, 0);
 
                 mSaveData.AddFields("tsellret_depart", clsSaveData.tsFieldType.tsNormal, stxtsellret_depart,
-                     "like", "depart", "depart_no", "depart_name", null, 0, 1, (object)"", lbltsellret_depart, "部门", 11, 0, 0);
+                     "like", "depart", "depart_no", "depart_name", null, 0, 1, "", lbltsellret_depart, "部门", 11, 0, 0);
 
                 mSaveData.AddFields("tsellret_clearing", clsSaveData.tsFieldType.tsSelect, cbotsellret_clearing,
-                     "=", "", "", "", null, 0, 1, (object)(-1), lbltsellret_clearing, "结算方式", 12, 0, 0);
+                     "=", "", "", "", null, 0, 1, -1, lbltsellret_clearing, "结算方式", 12, 0, 0);
 
                 strRet = mSaveData.RebindControl();
                 if (strRet != "0") { return strRet; }
