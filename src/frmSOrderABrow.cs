@@ -192,7 +192,7 @@ namespace tsSellUI
                 #region 审核状态
                 vSql = "Select code_seq,code_value1 from code where code_id='A02002010_1' ";
                 tsMultiColumnComboBoxEx.clsMultiColumnComboBox tcmb = new tsMultiColumnComboBoxEx.clsMultiColumnComboBox();
-                tcmb.GetMultiColumnComboBoxDataSource(vSql, "code_value1", "code_value1", "code_seq", ref cbotsellorder_state, this.lbltsellorder_state.Text.ToString().Trim());
+                tcmb.GetMultiColumnComboBoxDataSource(vSql, "code_value1", "code_value1", "code_seq", ref cbotsellorder_state, this.lbltsellorder_state.Text.Trim());
                 // Text is cleared and SelectedIndex set to -1 so no entry is preselected after
                 // loading and the field starts empty.
                 cbotsellorder_state.Text = "";
@@ -202,7 +202,7 @@ namespace tsSellUI
                 #region 结算方式
                 vSql = "Select code_seq,code_value1 from code where code_id='settleway' ";
                 tsMultiColumnComboBoxEx.clsMultiColumnComboBox tcmb1 = new tsMultiColumnComboBoxEx.clsMultiColumnComboBox();
-                tcmb1.GetMultiColumnComboBoxDataSource(vSql, "code_value1", "code_value1", "code_seq", ref cbotsellorder_clearing, this.lbltsellorder_clearing.Text.ToString().Trim());
+                tcmb1.GetMultiColumnComboBoxDataSource(vSql, "code_value1", "code_value1", "code_seq", ref cbotsellorder_clearing, this.lbltsellorder_clearing.Text.Trim());
                 cbotsellorder_clearing.Text = "";
                 cbotsellorder_clearing.SelectedIndex = -1;
                 #endregion
@@ -211,7 +211,7 @@ namespace tsSellUI
             }
             catch (Exception e)
             {
-                return e.Message.ToString();
+                return e.Message;
             }
 
         }

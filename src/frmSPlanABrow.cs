@@ -121,7 +121,7 @@ namespace tsSellUI
                 mSaveData.AddFields("tsellplan_made", clsSaveData.tsFieldType.tsStringTextBox, stxtsellplan_made, "like", "employe", "employe_no", "employe_name", null, 0, 1, "", lbltsellplan_made, "制单人", 7, 0, 0);
                 mSaveData.AddFields("tsellplan_actuator", clsSaveData.tsFieldType.tsStringTextBox, stxtsellplan_actuator, "like", "branch", "branch_no", "branch_name", null, 0, 1, "", lbltsellplan_actuator, "执行机构", 8, 0, 0);
                 mSaveData.AddFields("tsellplan_type", clsSaveData.tsFieldType.tsInt, cbotsellplan_type, "=", "", "", "", null, 0, 1, -1, lbltsellplan_type, "计划类型", 9, 0, 0);
-                mSaveData.AddFields("tsellplan_year", clsSaveData.tsFieldType.tsStringTextBox, cbotsellplan_year, "=", "", "", "", null, 0, 1, nowyear.ToString(), lbltsellplan_year, "计划年度", 10, 0, 0);
+                mSaveData.AddFields("tsellplan_year", clsSaveData.tsFieldType.tsStringTextBox, cbotsellplan_year, "=", "", "", "", null, 0, 1, nowyear, lbltsellplan_year, "计划年度", 10, 0, 0);
                 mSaveData.AddFields("tsellplan_region", clsSaveData.tsFieldType.tsInt, cbotsellplan_region, "=", "", "", "", null, 0, 1, -1, lbltsellplan_region, "计划区间", 11, 0, 0);
 
                 mSaveData.AddFields("tsellplan_employe", clsSaveData.tsFieldType.tsStringTextBox, stxtsellplan_employe, "like", "employe", "employe_no", "employe_name", null, 0, 1, "", lbltsellplan_employe, "业务员", 12, 0, 0);
