@@ -167,14 +167,12 @@ namespace tsSellUI
             base.Where = this.mSaveData.GetWhere()+" and tsellplan_state='1'";
             this.Close();
             this.Dispose();
-            string ret = "0";
-            return ret;
+            return "0";
         }
         public override string CloseClick()
         {
-            string ret = "0";
             this.Close();
-            return ret;
+            return "0";
         }
         #endregion
 
@@ -226,7 +224,6 @@ namespace tsSellUI
         {
             string strWhere = "";
             string strOrderby = "";
-            string ret = "0";
             try
             {
 
@@ -259,7 +256,7 @@ namespace tsSellUI
                 base.SetSelectParam(this.stxtsellplan_branch, "B05000000", "branch_name",
                     "branch_no", strWhere, strOrderby, true, false);
 
-                return ret;
+                return "0";
             }
             catch (System.Exception ex)
             {

@@ -111,9 +111,8 @@ namespace tsSellUI
 		{
 			// Closing never reports failure or cancel. The caller tells the outcome from Where,
 			// which FormClosing sets to "1".
-			string mRet="0";
 			this.Close();
-			return mRet;
+			return "0";
 		}
 		#endregion
 		
@@ -263,7 +262,6 @@ namespace tsSellUI
 			//--主要表
 			string mAdd="";
 			string mOrd="";
-			string mRet="0";
 			try
 			{
 				// Only documents in state '1' or '2' for the one customer held in AccessibleName
@@ -291,7 +289,7 @@ namespace tsSellUI
                 mOrd = " order by employe_no asc ";
                 SetSelectParam (this.stxtsellsend_made, "B02000000", "employe_name", "employe_no", mAdd, mOrd, true, false);
 				//------
-				return mRet;
+				return "0";
 			}
 			catch (Exception er)
 			{

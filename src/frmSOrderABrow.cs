@@ -35,9 +35,8 @@ namespace tsSellUI
 
         public override String CloseClick()
         {
-            String vRet = "0";
             this.Close();
-            return vRet;
+            return "0";
         }
 
         #endregion

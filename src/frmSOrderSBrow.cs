@@ -29,12 +29,10 @@ namespace tsSellUI
         /// <returns>错误信息</returns>
         public override string CloseClick()
         {
-            // "0" means success. Any other string is an error message shown to the user.
-            string sMg = "0";
-
             this.Close();
 
-            return sMg;
+            // "0" means success. Any other string is an error message shown to the user.
+            return "0";
         }
         #endregion
 
@@ -111,7 +109,6 @@ namespace tsSellUI
             string SelectSql = "";
             string sTmp = "";
 
-            string sMsg = "0";
             try
             {
                 //销售订单号
@@ -140,7 +137,7 @@ namespace tsSellUI
                 sTmp = " order by employe_no asc ";
                 SetSelectParam(stxtsellorder_made, "B02000000", "employe_name", "employe_no", SelectSql, sTmp, true);
 
-                return sMsg;
+                return "0";
             }
             catch (Exception ex)
             {

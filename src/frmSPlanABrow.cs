@@ -44,9 +44,8 @@ namespace tsSellUI
         /// </summary>
         public override string CloseClick()
         {
-            string ret = "0";
             this.Close();
-            return ret;
+            return "0";
         }
 
         private void tlsTs_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -189,7 +188,6 @@ namespace tsSellUI
         {
             string sqlcon = "";
             string sqlorderby = "";
-            string msg = "0";
             try
             {
 
@@ -217,7 +215,7 @@ namespace tsSellUI
                 sqlorderby = " order by employe_no asc ";
                 this.SetSelectParam(stxtsellplan_made, "B02000000", "employe_name", "employe_no", sqlcon, sqlorderby, true, false);
 
-                return msg;
+                return "0";
             }
             catch (Exception ex)
             {

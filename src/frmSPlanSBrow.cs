@@ -56,10 +56,8 @@ namespace tsSellUI
         {
             // CloseClick does not set ToolState, so the FormClosing handler replaces Where with
             // "1".
-            string stt = "0";
-
             this.Close();
-            return stt;
+            return "0";
         }
 
         /// <summary>
@@ -287,9 +285,6 @@ namespace tsSellUI
         {
             string sWhere = "";
             string sOrderby = "";
-            // strFrmTitle is never reassigned here, so this method returns "0" whenever no
-            // exception is thrown.
-            string strFrmTitle = "0";
 
             try
             {
@@ -322,7 +317,7 @@ namespace tsSellUI
                    "employe_no", sWhere, sOrderby, true, false);
 
 
-                return strFrmTitle;
+                return "0";
             }
             catch (Exception ex)
             {

@@ -38,15 +38,13 @@ namespace tsSellUI
             this.Where = mSaveData.GetWhere();
             this.Close();
             this.Dispose();
-            string Flog = "0";
-            return Flog;
+            return "0";
         }
 
         public override string CloseClick()
         {
-            string Flog = "0";
             this.Close();            
-            return Flog;
+            return "0";
         }
 
         private void tlsTs_ItemClicked(object sender, System.Windows.Forms.ToolStripItemClickedEventArgs e)
@@ -164,7 +162,6 @@ namespace tsSellUI
         {
             string filter = "";
             string orderStr = "";
-            string flag = "0";
             try
             {
                 filter = " where tsellret_state=0 ";
@@ -190,7 +187,7 @@ namespace tsSellUI
                 filter = "";
                 orderStr = " order by employe_no asc ";
                 SetSelectParam(stxtsellret_made, "B02000000", "employe_name", "employe_no", filter, orderStr, true, false);
-                return flag;
+                return "0";
             }
             catch (Exception ex)
             {

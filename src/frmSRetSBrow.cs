@@ -198,7 +198,6 @@ namespace tsSellUI
             // rows in the given order.
             string strWhere = "";
             string strSql = "";
-            string strRet = "0";
             try
             {
 
@@ -220,7 +219,7 @@ namespace tsSellUI
                 strSql = " order by employe_no asc ";
                 SetSelectParam(stxtsellret_made, "B02000000", "employe_name", "employe_no", strWhere, strSql, true, false);
 
-                return strRet;
+                return "0";
             }
             catch (System.Exception ex)
             {

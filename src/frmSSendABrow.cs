@@ -912,9 +912,8 @@ namespace tsSellUI
         /// </summary>
         public override string CloseClick()
         {
-            string ret = "0";
             Close();
-            return ret;
+            return "0";
         }
         #endregion
 
@@ -1091,7 +1090,6 @@ namespace tsSellUI
 		/// <returns></returns>
 		private string SetSelectText()
 		{
-			string whe = "0";
 			string whe1 = "";
 			string Orderby = "";
 
@@ -1152,12 +1150,11 @@ namespace tsSellUI
 
 				#endregion
 
-				return whe;
+				return "0";
 			}
 			catch ( Exception ex )
 			{
-				whe = ex.Message;
-				return whe;
+				return ex.Message;
 			}
 		}
 

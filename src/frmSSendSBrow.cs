@@ -33,8 +33,7 @@ namespace tsSellUI
             this.Where = mSaveData.GetWhere();
             this.Close();
             this.Dispose();
-            string strReturn = "0";
-            return strReturn;
+            return "0";
         }
         /// <summary>
         ///  离开确定调用之前
@@ -43,9 +42,8 @@ namespace tsSellUI
         /// </summary>
         public override string CloseClick()
         {  
-            string strReturn = "0";
             this.Close();
-            return strReturn;
+            return "0";
         }   
          
         private void tlsTs_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -204,7 +202,6 @@ namespace tsSellUI
         {
             string strSql = "";
             string strOrderBy = ""; 
-            string strReturn = "0";
             try
             {
                 // strSql stays empty for every lookup, so each list is shaped only by its form
@@ -221,7 +218,7 @@ namespace tsSellUI
                 SetSelectParam(stxtsellsend_employe, "B02000000", "employe_name", "employe_no", strSql, strOrderBy, true, false);
                 strOrderBy = " order by employe_no asc "; 
                 SetSelectParam(stxtsellsend_made, "B02000000", "employe_name", "employe_no", strSql, strOrderBy, true, false); 
-                return strReturn;
+                return "0";
             }
             catch (Exception ex)
             {

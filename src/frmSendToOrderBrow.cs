@@ -51,10 +51,9 @@ namespace tsSellUI
         {
             //“取消button”不做任何事情
             //不能为"-1",否则主窗体有删除行为发生
-            string strSql = "0";
             //窗体卸载
             this.Close();
-            return strSql;
+            return "0";
         }
         #endregion
 
@@ -261,8 +260,6 @@ namespace tsSellUI
             string sWhere = "";
             string orderBy = "";
 
-            string strRet = "0";
-
             try
             {
                 //单号
@@ -294,7 +291,7 @@ namespace tsSellUI
                 orderBy = " order by employe_no asc ";
                 SetSelectParam(stxtsellorder_made, "B02000000", "employe_name", "employe_no", sWhere,
                                        orderBy, true, false);
-                return strRet;
+                return "0";
             }
             catch (Exception e0)
             {
