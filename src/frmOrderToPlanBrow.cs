@@ -99,10 +99,6 @@ namespace tsSellUI
             string ret = "0";
             try
             {
-                // dtBeginTime and dtEndTime are computed here, but the date fields below register
-                // null as their default.
-                DateTime dtBeginTime = tsPublicFun.clsPublicFun.GetMonthDateStart();
-                DateTime dtEndTime = tsPublicFun.clsPublicFun.GetMonthDateEnd();
                 string strYear = System.DateTime.Now.Year.ToString();
 
                 mSaveData.Table = "[tsellplan]";

@@ -180,8 +180,6 @@ namespace tsSellUI
 			string mRet="0";
 			try
 			{
-                DateTime dtbeg = clsPublicFun.GetMonthDateStart();
-                DateTime dtend = clsPublicFun.GetMonthDateEnd();
 				// Every field added below reads from the [tsellsend] table.
 				this.mSaveData.Table="[tsellsend]";
 						//------------查询字段

@@ -110,8 +110,6 @@ namespace tsSellUI
         {
             try
             {
-                DateTime vdateBegin = clsPublicFun.GetMonthDateStart();
-                DateTime vdateEnd = clsPublicFun.GetMonthDateEnd();
                 mSaveData.Table = "[tsellorder]";
 
                 mSaveData.AddFields("tsellorder_no", tsSaveData.clsSaveData.tsFieldType.SelectTextFt, stxtsellorder_no, "like", "",

@@ -155,9 +155,6 @@ namespace tsSellUI
 
             try
             {
-                DateTime dt1 = clsPublicFun.GetMonthDateStart(), dt2 = clsPublicFun.GetMonthDateEnd();
-
-
                 mSaveData.Table = "[tsellorder]";
 
                 //单号

@@ -101,8 +101,6 @@ namespace tsSellUI
         {
             try
             {
-                DateTime fisDay = clsPublicFun.GetMonthDateStart();
-                DateTime lasDay = clsPublicFun.GetMonthDateEnd();
                 string nowyear = DateTime.Now.Year.ToString();
                 mSaveData.Table = "[tsellplan]";
 

@@ -132,10 +132,6 @@ namespace tsSellUI
 
             try
             {
-                // These month-boundary dates are computed here but are not passed to any field
-                // below.
-                DateTime dtMonth = clsPublicFun.GetMonthDateStart();
-                DateTime dtToday = clsPublicFun.GetMonthDateEnd();
                 string strYear = DateTime.Now.Year.ToString();
 
                 mSaveData.Table = "[tsellplan]";

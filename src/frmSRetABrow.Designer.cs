@@ -92,8 +92,6 @@ namespace tsSellUI
             string Flog = "0";
             try
             {
-                DateTime dateBegin = clsPublicFun.GetMonthDateStart();
-                DateTime dateEnd = clsPublicFun.GetMonthDateEnd();
                 mSaveData.Table = "[tsellret]";
                 mSaveData.AddFields("tsellret_no", tsSaveData.clsSaveData.tsFieldType.tsString, stxtsellret_no, "like", "", "", "", null, 0, 1, "", lbltsellret_no, "单号", 0, 0, 0);
                 mSaveData.AddFields("tsellret_state", tsSaveData.clsSaveData.tsFieldType.tsInteger, cbotsellret_state, "=", "", "", "", null, 0, 1, 0, lbltsellret_state, "状态", 1, 0, 0);

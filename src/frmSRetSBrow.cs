@@ -89,9 +89,6 @@ namespace tsSellUI
             string strRet = "0";
             try
             {
-                DateTime objMonthDateStart = clsPublicFun.GetMonthDateStart();
-                DateTime objMonthDateEnd = clsPublicFun.GetMonthDateEnd();
-
                 mSaveData.Table = "[tsellret]";
 
                 mSaveData.AddFields("tsellret_no", clsSaveData.tsFieldType.tsNormal, stxtsellret_no,

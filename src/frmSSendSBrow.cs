@@ -105,11 +105,6 @@ namespace tsSellUI
             string strReturn = "0";
             try
             {
-                // These month start and end dates are computed but not passed to any field in this
-                // method.
-                DateTime dateBegin=clsPublicFun.GetMonthDateStart();
-                DateTime dateEnd = clsPublicFun.GetMonthDateEnd();
-
                 // Each AddFields call maps one control to a column and operator; two calls on the
                 // same column with ">=" and "<=" form an inclusive range.
                 mSaveData.Table = "[tsellsend]";  

@@ -138,9 +138,6 @@ namespace tsSellUI
 
             try
             {
-                DateTime dateFrom = clsPublicFun.GetMonthDateStart();
-                DateTime dateTo = clsPublicFun.GetMonthDateEnd();
-
                 // This table name applies to every field added below.
                 mSaveData.Table = "[tsellorder]";  //表的名
 
