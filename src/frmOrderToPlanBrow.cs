@@ -180,27 +180,27 @@ namespace tsSellUI
         /// </summary>
         private string SetCoboBoxIni()
         {
-            string ret = "";
+            string strSql = "";
             try
             {
 
-                ret = "Select code_seq,code_value1 from code where code_id='plan_type' ";
+                strSql = "Select code_seq,code_value1 from code where code_id='plan_type' ";
                 clsMultiColumnComboBox cbo = new clsMultiColumnComboBox();
-                cbo.GetMultiColumnComboBoxDataSource(ret, "code_value1", "code_value1", "code_seq", ref cbotsellplan_type, lbltsellplan_type.Text);
+                cbo.GetMultiColumnComboBoxDataSource(strSql, "code_value1", "code_value1", "code_seq", ref cbotsellplan_type, lbltsellplan_type.Text);
                 // Text is cleared after binding so the combo shows no selection; the year combo
                 // uses code_value1 as its value because the filter compares the year text itself.
                 cbotsellplan_type.Text = "";
 
-                ret = "Select code_seq,code_value1 from code where code_id='plan_between' ";
+                strSql = "Select code_seq,code_value1 from code where code_id='plan_between' ";
                 clsMultiColumnComboBox cbo1 = new clsMultiColumnComboBox();
-                cbo1.GetMultiColumnComboBoxDataSource(ret, "code_value1", "code_value1", "code_seq", ref cbotsellplan_region, lbltsellplan_region.Text);
+                cbo1.GetMultiColumnComboBoxDataSource(strSql, "code_value1", "code_value1", "code_seq", ref cbotsellplan_region, lbltsellplan_region.Text);
                 cbotsellplan_region.Text = "";
 
-                ret = "Select code_seq,code_value1 from code where code_id='plan_year' ";
+                strSql = "Select code_seq,code_value1 from code where code_id='plan_year' ";
                 clsMultiColumnComboBox cbo2 = new clsMultiColumnComboBox();
                 // The year combo is the only one whose value column is code_value1 rather than
                 // code_seq.
-                cbo2.GetMultiColumnComboBoxDataSource(ret, "code_value1", "code_value1", "code_value1", ref cbotsellplan_year, lbltsellplan_year.Text);
+                cbo2.GetMultiColumnComboBoxDataSource(strSql, "code_value1", "code_value1", "code_value1", ref cbotsellplan_year, lbltsellplan_year.Text);
                 cbotsellplan_year.Text = "";
 
 

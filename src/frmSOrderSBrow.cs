@@ -67,24 +67,24 @@ namespace tsSellUI
         /// <returns></returns>
         private string SetCoboBoxIni()
         {
-            string sMg = "";
+            string sSql = "";
             try
             {
                 //状态
-                sMg = "Select code_seq,code_value1 from code where code_id='A02002010_1' ";
+                sSql = "Select code_seq,code_value1 from code where code_id='A02002010_1' ";
                 clsMultiColumnComboBox mClsCobo = new clsMultiColumnComboBox();
                 // Both the display and value members use code_value1, and code_seq is passed as a
                 // further column.
-                mClsCobo.GetMultiColumnComboBoxDataSource(sMg, "code_value1", "code_value1", "code_seq", ref this.cbotsellorder_state, this.lbltsellorder_state.Text);
+                mClsCobo.GetMultiColumnComboBoxDataSource(sSql, "code_value1", "code_value1", "code_seq", ref this.cbotsellorder_state, this.lbltsellorder_state.Text);
                 // The text and index are cleared after loading so the dialog opens with no status
                 // chosen and the status does not filter by default.
                 this.cbotsellorder_state.Text = "";
                 this.cbotsellorder_state.SelectedIndex = -1;
 
                 //结算方式
-                sMg = "Select code_seq,code_value1 from code where code_id='settleway' ";
+                sSql = "Select code_seq,code_value1 from code where code_id='settleway' ";
                 mClsCobo = new clsMultiColumnComboBox();
-                mClsCobo.GetMultiColumnComboBoxDataSource(sMg, "code_value1", "code_value1", "code_seq", ref this.cbotsellorder_clearing, this.lbltsellorder_clearing.Text);
+                mClsCobo.GetMultiColumnComboBoxDataSource(sSql, "code_value1", "code_value1", "code_seq", ref this.cbotsellorder_clearing, this.lbltsellorder_clearing.Text);
                 this.cbotsellorder_clearing.Text = "";
                 this.cbotsellorder_clearing.SelectedIndex = -1;
 

@@ -221,45 +221,44 @@ namespace tsSellUI
         /// <returns></returns>
         string SetCoboBoxIni()
         {
-            // stt holds each SQL query in turn. The method returns "0" on success or the exception
-            // message on failure.
-            string stt = "";
+            // The method returns "0" on success or the exception message on failure.
+            string strSql = "";
 
             try
             {
-                stt = "Select code_seq,code_value1 from code where code_id='plan_state' ";
+                strSql = "Select code_seq,code_value1 from code where code_id='plan_state' ";
                 tsMultiColumnComboBoxEx.clsMultiColumnComboBox cboStlTyp
                     = new tsMultiColumnComboBoxEx.clsMultiColumnComboBox();
-                cboStlTyp.GetMultiColumnComboBoxDataSource(stt, "code_value1",
+                cboStlTyp.GetMultiColumnComboBoxDataSource(strSql, "code_value1",
                    "code_value1", "code_seq", ref cbotsellplan_state,
                    lbltsellplan_state.Text);
                 // Clearing the text after binding leaves each list unselected when the dialog
                 // opens.
                 cbotsellplan_state.Text = "";
 
-                stt = "Select code_seq,code_value1 from code where code_id='plan_type' ";
+                strSql = "Select code_seq,code_value1 from code where code_id='plan_type' ";
                 tsMultiColumnComboBoxEx.clsMultiColumnComboBox cboBiTyp
                     = new tsMultiColumnComboBoxEx.clsMultiColumnComboBox();
-                cboBiTyp.GetMultiColumnComboBoxDataSource(stt, "code_value1",
+                cboBiTyp.GetMultiColumnComboBoxDataSource(strSql, "code_value1",
                    "code_value1", "code_seq", ref cbotsellplan_type,
                    lbltsellplan_type.Text);
                 cbotsellplan_type.Text = "";
 
-                stt = "Select code_seq,code_value1 from code where code_id='plan_between' ";
+                strSql = "Select code_seq,code_value1 from code where code_id='plan_between' ";
                 tsMultiColumnComboBoxEx.clsMultiColumnComboBox cboPlaBet
                     = new tsMultiColumnComboBoxEx.clsMultiColumnComboBox();
-                cboPlaBet.GetMultiColumnComboBoxDataSource(stt, "code_value1",
+                cboPlaBet.GetMultiColumnComboBoxDataSource(strSql, "code_value1",
                    "code_value1", "code_seq", ref cbotsellplan_region,
                    lbltsellplan_region.Text);
                 cbotsellplan_region.Text = "";
 
-                stt = "Select code_seq,code_value1 from code where code_id='plan_year' ";
+                strSql = "Select code_seq,code_value1 from code where code_id='plan_year' ";
                 tsMultiColumnComboBoxEx.clsMultiColumnComboBox cboPlaYea
                     = new tsMultiColumnComboBoxEx.clsMultiColumnComboBox();
                 // For the year list, code_value1 serves as both the display column and the value
                 // column, so the value stored in the filter is the year text itself. The other
                 // three lists use code_seq as the value column.
-                cboPlaYea.GetMultiColumnComboBoxDataSource(stt, "code_value1",
+                cboPlaYea.GetMultiColumnComboBoxDataSource(strSql, "code_value1",
                    "code_value1", "code_value1", ref cbotsellplan_year,
                    lbltsellplan_year.Text);
                 cbotsellplan_year.Text = "";

@@ -222,15 +222,14 @@ namespace tsSellUI
         /// <returns></returns>
         private string SetCoboBoxIni()
         {
-            // sRet first holds the settlement-method query and is then reused for the result.
-            string sRet = "";
+            string sSql = "";
             try
             {
                 //结算方式
-                sRet = "Select code_seq,code_value1 from code where code_id='settleway' ";
+                sSql = "Select code_seq,code_value1 from code where code_id='settleway' ";
                 tsMultiColumnComboBoxEx.clsMultiColumnComboBox cls
                       = new tsMultiColumnComboBoxEx.clsMultiColumnComboBox();
-                cls.GetMultiColumnComboBoxDataSource(sRet, "code_value1",
+                cls.GetMultiColumnComboBoxDataSource(sSql, "code_value1",
                                                           "code_value1", "code_seq", ref cbotsellorder_clearing,
                                                           this.lbltsellorder_clearing.Text);
                 //显示出空格
