@@ -932,7 +932,7 @@ namespace tsSellUI
 		#endregion
 		private void frmSSendABrow_Load(object sender, EventArgs e)
 		{
-			string whe = "0";
+			string ret = "0";
 
 			// The three setup steps run in order and stop at the first non-"0" result, which is
 			// shown as an error. Combo boxes are filled before the pickers and the save class, so
@@ -942,26 +942,26 @@ namespace tsSellUI
 				BackColor = clsPublicFun.PictureColor;
 
 				//设置下拉框初始化
-				whe = SetCoboBoxIni();
-				if (whe != "0")
+				ret = SetCoboBoxIni();
+				if (ret != "0")
 				{
-					clsPublicFun.MessageBoxShow( whe, MessageBoxButtons.OK, MessageBoxIcon.Error );
+					clsPublicFun.MessageBoxShow( ret, MessageBoxButtons.OK, MessageBoxIcon.Error );
 					return;
 				}
 
 				//初始化Texted控件
-				whe = SetSelectText();
-				if ( whe != "0" )
+				ret = SetSelectText();
+				if ( ret != "0" )
 				{
-					clsPublicFun.MessageBoxShow( whe, MessageBoxButtons.OK, MessageBoxIcon.Error );
+					clsPublicFun.MessageBoxShow( ret, MessageBoxButtons.OK, MessageBoxIcon.Error );
 					return;
 				}
 
 				//初始化保存类
-				whe = SetSaveClsIni();
-				if ( whe != "0" )
+				ret = SetSaveClsIni();
+				if ( ret != "0" )
 				{
-					clsPublicFun.MessageBoxShow( whe, MessageBoxButtons.OK, MessageBoxIcon.Error );
+					clsPublicFun.MessageBoxShow( ret, MessageBoxButtons.OK, MessageBoxIcon.Error );
 					return;
 				}
 			}
@@ -979,7 +979,7 @@ namespace tsSellUI
 		/// <returns></returns>
 		private string SetSaveClsIni()
 		{
-			string whe = "0";
+			string ret = "0";
 
 			try
 			{
@@ -1010,21 +1010,21 @@ namespace tsSellUI
 				#endregion
 
 				//将主表绑定到控件
-				whe = mSaveData.RebindControl();
-				if ( whe != "0" )
+				ret = mSaveData.RebindControl();
+				if ( ret != "0" )
 				{
-					return whe;
+					return ret;
 				}
 				SaveDataCls = mSaveData;
 
 				//设置初始化值
-				whe = mSaveData.SetDefaultData();
-				if ( whe != "0" )
+				ret = mSaveData.SetDefaultData();
+				if ( ret != "0" )
 				{
-					return whe;
+					return ret;
 				}
 
-				return whe;
+				return ret;
 			}
 			catch ( Exception ex )
 			{
@@ -1090,7 +1090,7 @@ namespace tsSellUI
 		/// <returns></returns>
 		private string SetSelectText()
 		{
-			string whe1 = "";
+			string whe = "";
 			string Orderby = "";
 
 			try
@@ -1098,55 +1098,55 @@ namespace tsSellUI
 				#region 单号
 
                 // The number picker lists only records with tsellsend_state=0, sorted by number.
-                whe1 = " where tsellsend_state=0 ";
+                whe = " where tsellsend_state=0 ";
 				Orderby = " order by tsellsend_no asc ";
 
-				SetSelectParam( stxtsellsend_no, "A02003010", "tsellsend_no", "tsellsend_no", whe1, Orderby, true, false );
+				SetSelectParam( stxtsellsend_no, "A02003010", "tsellsend_no", "tsellsend_no", whe, Orderby, true, false );
 
 				#endregion
 
 				#region 客户
 
-				whe1 = "";
+				whe = "";
 				Orderby = " order by customer_idno asc ";
 
-				SetSelectParam( stxtsellsend_ctno, "B01010000", "customer_name", "customer_no", whe1, Orderby, true, false );
+				SetSelectParam( stxtsellsend_ctno, "B01010000", "customer_name", "customer_no", whe, Orderby, true, false );
 
 				#endregion
 
 				#region 审核人
 
-				whe1 = "";
+				whe = "";
 				Orderby = " order by employe_no asc ";
 
-				SetSelectParam( stxtsellsend_approve, "B02000000", "employe_name", "employe_no", whe1, Orderby, true, false );
+				SetSelectParam( stxtsellsend_approve, "B02000000", "employe_name", "employe_no", whe, Orderby, true, false );
 
 				#endregion
 
 				#region 部门
 
-				whe1 = "";
+				whe = "";
 				Orderby = " order by depart_no asc ";
 
-				SetSelectParam( stxtsellsend_depart, "B04015000", "depart_name", "depart_no", whe1, Orderby, true, false );
+				SetSelectParam( stxtsellsend_depart, "B04015000", "depart_name", "depart_no", whe, Orderby, true, false );
 
 				#endregion
 
 				#region 业务员
 
-				whe1 = "";
+				whe = "";
 				Orderby = " order by employe_no asc ";
 
-				SetSelectParam( stxtsellsend_employe, "B02000000", "employe_name", "employe_no", whe1, Orderby, true, false );
+				SetSelectParam( stxtsellsend_employe, "B02000000", "employe_name", "employe_no", whe, Orderby, true, false );
 
 				#endregion
 
 				#region 制单人
 
-				whe1 = "";
+				whe = "";
 				Orderby = " order by employe_no asc ";
 
-				SetSelectParam( stxtsellsend_made, "B02000000", "employe_name", "employe_no", whe1, Orderby, true, false );
+				SetSelectParam( stxtsellsend_made, "B02000000", "employe_name", "employe_no", whe, Orderby, true, false );
 
 				#endregion
 
