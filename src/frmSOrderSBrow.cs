@@ -107,35 +107,35 @@ namespace tsSellUI
             // An empty SelectSql is passed to every picker, and only the order-by clause differs
             // between them.
             string SelectSql = "";
-            string sTmp = "";
+            string sOrderby = "";
 
             try
             {
                 //销售订单号
-                sTmp = " order by tsellorder_no asc ";
+                sOrderby = " order by tsellorder_no asc ";
                 // A picker failure throws into the catch below, and the first message is returned
                 // to the Load handler.
-                SetSelectParam(stxtsellorder_no, "A02002010", "tsellorder_no", "tsellorder_no", SelectSql, sTmp, true);
+                SetSelectParam(stxtsellorder_no, "A02002010", "tsellorder_no", "tsellorder_no", SelectSql, sOrderby, true);
 
                 //客户
-                sTmp = " order by customer_idno asc ";
-                SetSelectParam(stxtsellorder_customer, "B01010000", "customer_name", "customer_no", SelectSql, sTmp, true);
+                sOrderby = " order by customer_idno asc ";
+                SetSelectParam(stxtsellorder_customer, "B01010000", "customer_name", "customer_no", SelectSql, sOrderby, true);
 
                 //审核人
-                sTmp = " order by employe_no asc ";
-                SetSelectParam(stxtsellorder_approver, "B02000000", "employe_name", "employe_no", SelectSql, sTmp, true);
+                sOrderby = " order by employe_no asc ";
+                SetSelectParam(stxtsellorder_approver, "B02000000", "employe_name", "employe_no", SelectSql, sOrderby, true);
 
                 //部门
-                sTmp = " order by depart_no asc ";
-                SetSelectParam(stxtsellorder_depart, "B04015000", "depart_name", "depart_no", SelectSql, sTmp, true);
+                sOrderby = " order by depart_no asc ";
+                SetSelectParam(stxtsellorder_depart, "B04015000", "depart_name", "depart_no", SelectSql, sOrderby, true);
 
                 //业务员
-                sTmp = " order by employe_no asc ";
-                SetSelectParam(stxtsellorder_employe, "B02000000", "employe_name", "employe_no", SelectSql, sTmp, true);
+                sOrderby = " order by employe_no asc ";
+                SetSelectParam(stxtsellorder_employe, "B02000000", "employe_name", "employe_no", SelectSql, sOrderby, true);
 
                 //制单人
-                sTmp = " order by employe_no asc ";
-                SetSelectParam(stxtsellorder_made, "B02000000", "employe_name", "employe_no", SelectSql, sTmp, true);
+                sOrderby = " order by employe_no asc ";
+                SetSelectParam(stxtsellorder_made, "B02000000", "employe_name", "employe_no", SelectSql, sOrderby, true);
 
                 return "0";
             }
@@ -333,11 +333,11 @@ namespace tsSellUI
             {
                 // CurrentRowIndex is the row just picked in the salesperson list. It indexes
                 // DtblData, which must hold the employe_dept and employe_deptNo columns.
-                int sNum = this.stxtsellorder_employe.CurrentRowIndex;
+                int iRow = this.stxtsellorder_employe.CurrentRowIndex;
 
                 //设置 部门
-                this.stxtsellorder_depart.Text = this.stxtsellorder_employe.DtblData.Rows[sNum]["employe_dept"].ToString();
-                this.stxtsellorder_depart.Value = this.stxtsellorder_employe.DtblData.Rows[sNum]["employe_deptNo"].ToString();
+                this.stxtsellorder_depart.Text = this.stxtsellorder_employe.DtblData.Rows[iRow]["employe_dept"].ToString();
+                this.stxtsellorder_depart.Value = this.stxtsellorder_employe.DtblData.Rows[iRow]["employe_deptNo"].ToString();
             }
             catch
             { }
