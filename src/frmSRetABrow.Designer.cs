@@ -57,27 +57,27 @@ namespace tsSellUI
 
         private void frmSRetABrow_Load(object sender, System.EventArgs e)
         {
-            string Flog = "0";
+            string flag = "0";
             try
             {
                 this.BackColor = clsPublicFun.PictureColor;             
-                Flog = SetCoboBoxIni();                                         //设置下拉列表串
-                if (Flog != "0")
+                flag = SetCoboBoxIni();                                         //设置下拉列表串
+                if (flag != "0")
                 {
-                    clsPublicFun.MessageBoxShow(Flog,MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    clsPublicFun.MessageBoxShow(flag,MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                Flog = SetSelectText();                                         //值参输入
-                if (Flog != "0")
+                flag = SetSelectText();                                         //值参输入
+                if (flag != "0")
                 {
-                    clsPublicFun.MessageBoxShow(Flog, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    clsPublicFun.MessageBoxShow(flag, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                Flog = SetSaveClsIni();                                         //设置传参
-                if (Flog != "0")
+                flag = SetSaveClsIni();                                         //设置传参
+                if (flag != "0")
                 {
-                    clsPublicFun.MessageBoxShow(Flog, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    clsPublicFun.MessageBoxShow(flag, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
             }
@@ -89,7 +89,7 @@ namespace tsSellUI
 
         private string SetSaveClsIni()
         {
-            string Flog = "0";
+            string flag = "0";
             try
             {
                 mSaveData.Table = "[tsellret]";
@@ -107,18 +107,18 @@ namespace tsSellUI
                 mSaveData.AddFields("tsellret_depart", tsSaveData.clsSaveData.tsFieldType.tsString, stxtsellret_depart, "like", "depart", "depart_no", "depart_name", null, 0, 1, "", lbltsellret_depart, "部门", 11, 0, 0);
                 mSaveData.AddFields("tsellret_clearing", tsSaveData.clsSaveData.tsFieldType.tsInteger, cbotsellret_clearing, "=", "", "", "", null, 0, 1, -1, lbltsellret_clearing, "结算方式", 12, 0, 0);
 
-                Flog = mSaveData.RebindControl();
-                if (Flog != "0")
+                flag = mSaveData.RebindControl();
+                if (flag != "0")
                 {
-                    return Flog;
+                    return flag;
                 }
                 this.SaveDataCls = mSaveData;
-                Flog=mSaveData.SetDefaultData();
-                if (Flog != "0")
+                flag=mSaveData.SetDefaultData();
+                if (flag != "0")
                 {
-                    return Flog;
+                    return flag;
                 }
-                return Flog;
+                return flag;
             }
             catch (Exception ex)
             {
