@@ -123,20 +123,20 @@ namespace tsSellUI
 
                 mSaveData.AddFields("tsellplan_employe", clsSaveData.tsFieldType.tsStringTextBox, stxtsellplan_employe, "like", "employe", "employe_no", "employe_name", null, 0, 1, "", lbltsellplan_employe, "业务员", 12, 0, 0);
                 mSaveData.AddFields("tsellplan_depart", clsSaveData.tsFieldType.tsStringTextBox, stxtsellplan_depart, "like", "depart", "depart_no", "depart_name", null, 0, 1, "", lbltsellplan_depart, "部门", 13, 0, 0);
-                string iRet = mSaveData.RebindControl();
-                if (iRet != "0")
+                string ret = mSaveData.RebindControl();
+                if (ret != "0")
                 {
-                    return iRet;
+                    return ret;
                 }
 
                 this.SaveDataCls = mSaveData;
-                iRet = mSaveData.SetDefaultData();
-                if (iRet != "0")
+                ret = mSaveData.SetDefaultData();
+                if (ret != "0")
                 {
-                    return iRet;
+                    return ret;
                 }
 
-                return iRet;
+                return ret;
             }
             catch (Exception ex)
             {
