@@ -123,9 +123,9 @@ namespace tsSellUI
                 stxtsellorder_customer.Text = this.Sql;
 
             }
-            catch (Exception e0)
+            catch (Exception ex)
             {
-                clsPublicFun.MessageBoxShow(e0.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsPublicFun.MessageBoxShow(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -207,9 +207,9 @@ namespace tsSellUI
 
                 return sRet;
             }
-            catch (Exception e0)
+            catch (Exception ex)
             {
-                return e0.Message;
+                return ex.Message;
             }
         }
 
@@ -239,9 +239,9 @@ namespace tsSellUI
                 cbotsellorder_clearing.SelectedIndex = -1;
                 return "0";
             }
-            catch (Exception e0)
+            catch (Exception ex)
             {
-                return e0.Message;
+                return ex.Message;
             }
         }
         #endregion
@@ -289,9 +289,9 @@ namespace tsSellUI
                                        orderBy, true, false);
                 return "0";
             }
-            catch (Exception e0)
+            catch (Exception ex)
             {
-                return e0.Message;
+                return ex.Message;
             }
         }
         #endregion
