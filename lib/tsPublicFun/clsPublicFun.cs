@@ -39,23 +39,6 @@ namespace tsPublicFun
         }
 
         /// <summary>
-        /// 本月第一天（零点）
-        /// </summary>
-        public static DateTime GetMonthDateStart()
-        {
-            DateTime dteNow = DateTime.Today;
-            return new DateTime(dteNow.Year, dteNow.Month, 1);
-        }
-
-        /// <summary>
-        /// 本月最后一天 23:59:59，以 &lt;= 比较时包含这一整天
-        /// </summary>
-        public static DateTime GetMonthDateEnd()
-        {
-            return GetMonthDateStart().AddMonths(1).AddSeconds(-1);
-        }
-
-        /// <summary>
         /// SQL 文字常量中的单引号加倍
         /// </summary>
         public static string ReplaceStr(string pstr)
