@@ -471,8 +471,8 @@ namespace tsSellUI
                 clsOperationalData.ExecuteSql(sqlstr2, ref strEr, CmdData);
                 if (strEr != "0") return strEr;
                 
-                // str_Id1..3 and str_Idno1..3 start empty and are not assigned in this form, so
-                // these unlock calls receive whatever the helpers leave in them.
+                // str_Id1..3 and str_Idno1..3 hold the function id and number of the stock-out,
+                // receivable and advance receipt that the helpers above wrote (empty if none).
                 clsPlusunlock.UnLockSslipID(str_Id1, str_Idno1);
                 clsPlusunlock.UnLockSslipID(str_Id2, str_Idno2);
                 clsPlusunlock.UnLockSslipID(str_Id3, str_Idno3);

@@ -26,11 +26,11 @@ namespace tsSell.Tests
                 Run(cmd, "insert into dpurchorder(idno,seq,dpurchorder_quoteno) values(@id,1,@plan)", "@id", strNo + "P", "@plan", strNo);
 
                 // frmSPlanA.cs:1562-1566 as written
-                string strtsellplan = "select '此笔数据被销售订单 '+tsellorder_no+' 引用!先将该销售订单作废后,才能反审核' as msg "
+                string strtsellorder = "select '此笔数据被销售订单 '+tsellorder_no+' 引用!先将该销售订单作废后,才能反审核' as msg "
                       + " from tsellorder where tsellorder_idno in (select idno from dsellorder where dsellorder_number='" + strNo + "') and tsellorder_state<>3";
                 string strtpurchorder = "select '此笔数据被采购订单 '+tpurchorder_no+' 引用!先将该采购订单作废后,才能反审核' as msg "
                     + " from tpurchorder where tpurchorder_idno in (select idno from dpurchorder where dpurchorder_quoteno='" + strNo + "') and tpurchorder_state<>3";
-                string strsql = strtsellplan + " union all " + strtpurchorder;
+                string strsql = strtsellorder + " union all " + strtpurchorder;
 
                 DataTable dtbl = null;
                 string strErr = "";

@@ -173,7 +173,7 @@ namespace tsSell.Tests
             }
         }
 
-        // frmOrderToPlanBrow.cs:167 appends " and tsellplan_state='1'" and frmSOrderS.cs:2698 puts " where" (no
+        // frmOrderToPlanBrow.cs:163 appends " and tsellplan_state='1'" and frmSOrderS.cs:2691 puts " where" (no
         // space) in front: valid SQL both when nothing and when something is filled.
         [Fact]
         public void OrderToPlanConditionIsValidSql()
@@ -197,7 +197,7 @@ namespace tsSell.Tests
             }
         }
 
-        // InsertIntoSaveString puts one INSERT into the ref string in place of what it held: frmSSendA.3.cs
+        // InsertIntoSaveString puts one INSERT into the ref string in place of what it held: frmSSendA.Approval.cs
         // (setTopartoutD) reuses the variable in its loop and appends it to the batch itself.
         [Fact]
         public void InsertIntoSaveStringGivesOneStatementPerCall()
