@@ -62,10 +62,10 @@ namespace tsSellUI
 			double dblQuty=0;
 			try
 			{
-				int intRow=0;
-				intRow=dgbData.Rows.Count;
+				int intRows=0;
+				intRows=dgbData.Rows.Count;
 
-				for(int i=0;i<intRow;i++)
+				for(int i=0;i<intRows;i++)
 				{
                     strStorProdm = dgbData["dsellsend_storage", i].Value.ToString().Trim();
                     strBillTsellsendSno = dgbData["dsellsend_oddnum", i].Value.ToString().Trim();
